@@ -1,0 +1,61 @@
+namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
+{
+    public enum ENUM_COMMAND_Flex4011
+    {
+        GET_MEASVALUE = 0x00,
+        SET_MEASVALUE = 0x01,
+
+        GET_CALIBVALUE = 0x20,
+        SET_CALIBVALUE = 0x21,
+
+        GET_CALIBEDMEASVALUE = 0x30,
+        SET_CALIBEDMEASVALUE = 0x31,
+
+        GET_SENSORTYPE = 0x40,
+        SET_SENSORTYPE = 0x41,
+
+        GET_FILTERORDER = 0x50,
+        SET_FILTERORDER = 0x51,
+
+        GET_CHANNELCFG = 0x52,
+        SET_CHANNELCFG = 0x53,
+
+        GET_SYSTEM_RESTART = 0x70,
+        SET_SYSTEM_RESTART = 0x71,
+
+        GET_SYSTEM_OFFSET = 0x80,
+        SET_SYSTEM_OFFSET = 0x81,
+
+        GET_SYSTEM_MEASUREMOD = 0x90,
+        SET_SYSTEM_MEASUREMOD = 0x91,
+
+        GET_DEBUGENABLE_PASSWORD = 0xA0,
+        SET_DEBUGENABLE_PASSWORD = 0xA1,
+
+        GET_DEVICE_NAMEVERSION = 0xB0,
+        SET_DEVICE_NAMEVERSION = 0xB1,
+
+        GET_MODINFO = 0xC0,
+        SET_MODINFO = 0xC1,
+
+        GET_USART = 0xD0,
+        SET_USART = 0xD1,
+
+        GET_USARTADDRESSSWITCH = 0xE0,
+
+        SET_WEIGHT_UNTARTAR = 0x135,//309
+        SET_DEVICE_RESET = 0x136,
+
+        GET_MEASVALUE_CJCTEMPERATURE = 0x148,
+
+        GET_MODULECFG = 0x149,
+        SET_MODULECFG = 0x14A,
+
+        GET_CALIBRANGE = 0x14B,
+        SET_CALIBRANGE = 0x14C,
+
+        GET_CALIB = 0x14D,
+        SET_CALIBLO = 0x14E,
+        SET_CALIBHI = 0x14F,
+    }
+}
