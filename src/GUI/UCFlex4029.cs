@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Com.DrasaRen.FlexOneSet.Common;
-using Com.DrasaRen.FlexOneSet.Service;
 
 namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
 {

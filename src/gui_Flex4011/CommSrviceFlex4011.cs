@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Modbus.Device;
 using Com.DrasaRen.FlexOneSet.Common;
 using System.Windows;
-using Modbus.Data;
 
 namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
 {
@@ -132,6 +131,12 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                             }
                         }
                     }
+                }
+
+                if (request == null)
+                {
+                    Thread.Sleep(10);
+                    continue;
                 }
 
                 //构造响应

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using Modbus.Data;
 using Com.DrasaRen.FlexOneSet.Common;
 
 namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019 {

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Runtime.InteropServices;
 
 using Com.DrasaRen.FlexOneSet.Common;
-using Com.DrasaRen.FlexOneSet.Protocol.Modbus;
 
 namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Com.DrasaRen.FlexOneSet.Model;
-using Com.DrasaRen.FlexOneSet.Service;
 using System.Timers;
 
 namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015

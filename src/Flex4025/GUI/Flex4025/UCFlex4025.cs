@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Modbus.Device;
-using Modbus.Data;
 
-using Com.DrasaRen.FlexOneSet.Comm.Flex4025;
-using Com.DrasaRen.FlexOneSet.Configuration;
 
 namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
 {

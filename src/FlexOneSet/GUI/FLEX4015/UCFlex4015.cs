@@ -13,7 +13,6 @@ using Com.DrasaRen.FlexOneSet.Utils;
 using Com.DrasaRen.FlexOneSet.Common;
 using Com.DrasaRen.FlexOneSet.GUI;
 using System.Threading;
-using Com.DrasaRen.FlexOneSet.Exception;
 
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Com.DrasaRen.FlexOneSet.Common;
-using Modbus.Data;
-using Com.DrasaRen.FlexOneSet.Modbus;
 
 namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
 {

@@ -1,6 +1,5 @@
 using System;
 using Com.DrasaRen.FlexOneSet.Common;
-using Com.DrasaRen.FlexOneSet.Controller;
 using System.Drawing;
 using System.Windows.Forms;
 

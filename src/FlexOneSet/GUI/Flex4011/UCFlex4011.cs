@@ -287,7 +287,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                     }
                     if (checkBoxAutoFillCalib.Checked)
                     {
-                        for (int i = 0; i < Flex4011DataModel.MBR_D_CHANNELCALIB_NUM / 2; i++)
+                        for (int i = 0; i < arrayTextBoxCalib.Length; i++)
                         {
                             arrayTextBoxCalib[i].Text = value0.ToString();
                         }
@@ -640,8 +640,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                     {
                         ushort value = response.data[i].USHORT16_0;
 
-                        currentGain = comboBoxCalibRange.SelectedIndex;
-
                         if (value == Flex4011DataModel.SENSORTYPE_TC_J ||
                              value == Flex4011DataModel.SENSORTYPE_TC_K ||
                              value == Flex4011DataModel.SENSORTYPE_TC_T ||
@@ -685,6 +683,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                             value = Flex4011DataModel.SENSORTYPE_MV_1000;
                         }
                         comboBoxCalibRange.SelectedValue = (int)value;
+                        currentGain = comboBoxCalibRange.SelectedIndex;
                     }
                     SetCurrentStatus("读取校准量程成功" + "\t" + response.errorText);
                     break;
@@ -1633,7 +1632,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
             }
 
             CommRequest request = new CommRequest();
-            request.command = (int)ENUM_COMMAND_Flex4011.SET_CALIBLO;
+            request.command = (int)ENUM_COMMAND_Flex4011.SET_CALIBHI;
             ushort startReference = (ushort)(Flex4011DataModel.MBR_D_CHANNELCALIB_G64_LO - currentGain * 4 + 2);
             request.startReference = startReference;
             DataUnion dataUnion;

@@ -5,7 +5,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
     using System;
     using System.IO.Ports;
     using System.Windows.Forms;
-    using CUCDevelop;
     using Com.DrasaRen.FlexOneSet.Common;
     using Com.DrasaRen.FlexOneSet.GUI;
     using Modbus.Device;

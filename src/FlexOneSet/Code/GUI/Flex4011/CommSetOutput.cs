@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Com.DrasaRen.FlexOneSet.Common;
-using Com.DrasaRen.FlexOneSet.GUI.Common;
-using Com.DrasaRen.FlexOneSet.GUI.Support;
 
 // modbus lib
 using Modbus.Device;

@@ -1,6 +1,3 @@
-using Com.DraviVan.CommonTools;
-using Com.DraviVan.ModbusTCPIP;
-using Com.DraviVan.ModbusSerialPortRTU;
 using Com.DrasaRen.FlexOneSet.Common;
 using System;
 using System.ComponentModel;
