@@ -376,7 +376,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025 {
                         MessageBox.Show(info);
                         SetCurrentStatus(info);
                     }
-                    GetMsv100MvLow();
+                    GetMsv100MvHigh();
                     break;
 
                 case ENUM_COMMAND_Flex4025.GET_MSV_1000MV_LOW:
@@ -406,7 +406,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025 {
                         MessageBox.Show(info);
                         SetCurrentStatus(info);
                     }
-                    GetMsv100MvLow();
+                    GetMsv1000MvLow();
                     break;
 
                 case ENUM_COMMAND_Flex4025.GET_MSV_1000MV_HIGH:
@@ -436,7 +436,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025 {
                         MessageBox.Show(info);
                         SetCurrentStatus(info);
                     }
-                    GetMsv100MvLow();
+                    GetMsv1000MvHigh();
                     break;
                 default:
                     break;
