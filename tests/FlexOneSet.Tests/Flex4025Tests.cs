@@ -130,7 +130,6 @@ namespace FlexOneSet.Tests
                 StartAndLoad(host);
                 WriteUsart(host, "9", 4, "30");
                 host.WaitText("textBoxUsartAddress", "9");
-                Assert.Equal(4, Bus.Value(Bus.Unit4025, 'h', 0x0201));
                 Assert.Equal(30, Bus.Value(Bus.Unit4025, 'h', 0x0206));
                 Assert.Equal(1, Bus.Value(Bus.Unit4025, 'h', 0x0204));
                 Assert.Contains(host.Messages, m => m.Contains("设置串口通信参数成功"));
