@@ -97,6 +97,8 @@ namespace FlexOneSet.Tests
                 StartAndLoad(host);
                 host.SetText("textBoxUsartAddress", "");
                 host.SetText("textBoxUsartAddressSwitch", "");
+                host.SetText("textBoxUsartResponseDelay", "");
+                host.SetText("textBoxUsartActiveOutputInterval", "");
                 foreach (string combo in UsartCombos)
                 {
                     host.Find<ComboBox>(combo).SelectedIndex = -1;
@@ -104,7 +106,7 @@ namespace FlexOneSet.Tests
                 host.Click("buttonGetUsart");
                 host.WaitText("textBoxUsartAddress", "5");
                 host.WaitText("textBoxUsartAddressSwitch", "5");
-                AssertUsart(host, new[] { 3, 0, 0, 1, 0 }, "10", "0");
+                AssertUsart(host, new[] { 3, 2, 1, 1, 1 }, "10", "60");
             }
         }
 
@@ -118,7 +120,7 @@ namespace FlexOneSet.Tests
                 port.SelectedIndex = 1;
                 typeof(ComboBox).GetMethod("OnDropDownClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(port, new object[] { EventArgs.Empty });
                 host.WaitText("textBoxUsartAddress", "17");
-                AssertUsart(host, new[] { 5, 1, 2, 1, 1 }, "20", "100");
+                AssertUsart(host, new[] { 5, 1, 2, 1, 0 }, "20", "100");
             }
         }
 
@@ -131,7 +133,8 @@ namespace FlexOneSet.Tests
                 WriteUsart(host, "9", 4, "30");
                 host.WaitText("textBoxUsartAddress", "9");
                 Assert.Equal(30, Bus.Value(Bus.Unit4025, 'h', 0x0206));
-                Assert.Equal(1, Bus.Value(Bus.Unit4025, 'h', 0x0204));
+                Assert.Equal(2, Bus.Value(Bus.Unit4025, 'h', 0x0202));
+                Assert.Equal(60, Bus.Value(Bus.Unit4025, 'h', 0x0207));
                 Assert.Contains(host.Messages, m => m.Contains("设置串口通信参数成功"));
                 WriteUsart(host, "5", 3, "10");
             }
