@@ -166,6 +166,9 @@ namespace Com.DrasaRen.FlexOneSet.GUI
                                                     case 4029:
                                                         deviceCommParams.deviceName = Constant.CONST_DEVICE_FLEX4029;
                                                         break;
+                                                    case 3015:
+                                                        deviceCommParams.deviceName = Constant.CONST_DEVICE_FLEX3015;
+                                                        break;
                                                     default:
                                                         deviceCommParams.deviceName = Constant.CONST_DEVICE_UNKLNOWN;
                                                         break;
@@ -542,6 +545,22 @@ namespace Com.DrasaRen.FlexOneSet.GUI
                             {
                                 Flex4029.UCFlex4029 ucFlex4029 = (Flex4029.UCFlex4029)control;
                                 ucFlex4029.DeviceCommParams = deviceCommParams;
+                            }
+                        }
+                    }
+                    //指定相应的标签
+                    if (deviceCommParams.deviceName.Equals(Constant.CONST_DEVICE_FLEX3015))
+                    {
+                        //选择相应的标签页
+                        this.tabControlDevices.SelectedTab = tabPageFlex3015;
+
+                        //显示界面上相应的参数
+                        foreach (Control control in tabPageFlex3015.Controls)
+                        {
+                            if (control is Flex3015.UCFlex3015)
+                            {
+                                Flex3015.UCFlex3015 ucFlex3015 = (Flex3015.UCFlex3015)control;
+                                ucFlex3015.DeviceCommParams = deviceCommParams;
                             }
                         }
                     }
