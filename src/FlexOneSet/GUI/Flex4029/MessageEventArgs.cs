@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Forms;
+using Com.DrasaRen.FlexOneSet.Common;
+
+namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
+{
+    public class MessageEventArgs : EventArgs
+    {
+        public CommResponse commRespose;
+        public MessageEventArgs(CommResponse commRespose)
+        {
+            this.commRespose = commRespose;
+
+        }
+    }
+}
