@@ -37,7 +37,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
                         }
                         if (checkBoxAutoFillCalib.Checked)
                         {
-                            for (int i = 0; i < Flex4029DataModel.MBR_D_CHANNELCALIB_NUM / 2; i++)
+                            for (int i = 0; i < arrayTextBoxCalib.Length; i++)
                             {
                                 arrayTextBoxCalib[i].Text = measValue0.ToString();
                             }
@@ -329,7 +329,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
                         for (int i = 0; i < 1; i++)
                         {
                             ushort gainValue = commResponse.data[i].USHORT16_0;
-                            this.currentGain = comboBoxCalibRange.SelectedIndex;
                             if (gainValue == Flex4029DataModel.SENSORTYPE_TC_J ||
                                          gainValue == Flex4029DataModel.SENSORTYPE_TC_K ||
                                          gainValue == Flex4029DataModel.SENSORTYPE_TC_T ||
@@ -380,6 +379,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
                                 gainValue = Flex4029DataModel.SENSORTYPE_MV_1000;
                             }
                             comboBoxCalibRange.SelectedValue = (int)gainValue;
+                            this.currentGain = comboBoxCalibRange.SelectedIndex;
                         }
 
                         SetCurrentStatus("读取校准量程成功" + "\t" + commResponse.errorText);

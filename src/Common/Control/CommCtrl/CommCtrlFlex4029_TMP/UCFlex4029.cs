@@ -590,7 +590,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
 
             try
             {
-                s = textBoxCalibLo.Text;
+                s = textBoxCalibHi.Text;
                 value = int.Parse(s);
             }
             catch (Exception e2)
@@ -600,7 +600,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             }
 
             CommRequest request = new CommRequest();
-            request.command = 334;
+            request.command = 335;
 
             ushort startValue = (ushort)(Flex4029DataModel.MBR_D_CHANNELCALIB_G64_LO - (ushort)currentGain * 4 + 2);
             request.startReference = startValue;
