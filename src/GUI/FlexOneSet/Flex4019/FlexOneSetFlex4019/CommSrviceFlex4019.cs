@@ -113,6 +113,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                     }
                 }
 
+                if (currentRequest == null)
+                {
+                    Thread.Sleep(10);
+                    continue;
+                }
 
                 CommResponse commResponse = new CommResponse();
                 commResponse.command = currentRequest.command;
