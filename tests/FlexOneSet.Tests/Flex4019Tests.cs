@@ -1,0 +1,296 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Com.DrasaRen.FlexOneSet.GUI.Flex4019;
+using Xunit;
+
+namespace FlexOneSet.Tests
+{
+    // Values come from tests/seeds/Flex4019.txt. The stand-in keeps what a test writes for the rest of
+    // the run, so a group's read and write share one test: the read is asserted before the write.
+    // After a write the boxes are emptied and read again with the group's 读取 button.
+    public class Flex4019Tests
+    {
+        private static PanelHost<UCFlex4019> Started()
+        {
+            var host = new PanelHost<UCFlex4019>();
+            host.Start(Bus.Unit4019);
+            return host;
+        }
+
+        // Empties text boxes and combo boxes, so that a later read must fill them again.
+        private static void Blank(PanelHost<UCFlex4019> host, params string[] names)
+        {
+            foreach (string name in names)
+            {
+                Control control = host.Find<Control>(name);
+                if (control is ComboBox)
+                {
+                    ((ComboBox)control).SelectedIndex = -1;
+                }
+                else
+                {
+                    control.Text = "";
+                }
+            }
+        }
+
+        private static void WaitChannels(PanelHost<UCFlex4019> host, string prefix, params string[] texts)
+        {
+            for (int i = 0; i < texts.Length; i++)
+            {
+                host.WaitText(prefix + "Chnl" + i, texts[i]);
+            }
+        }
+
+        private static void WaitMessage(PanelHost<UCFlex4019> host, string text)
+        {
+            host.WaitFor(() => host.Messages.Exists(m => m.Contains(text)), "message " + text);
+        }
+
+        [Fact]
+        public void DeviceInfoShowsIdentity()
+        {
+            using (var host = Started())
+            {
+                host.WaitText("textBoxDeviceInfo", "Flex4019 Ver1.0 1.0");
+                Blank(host, "textBoxDeviceInfo");
+                host.Click("buttonGetDeviceInfo");
+                host.WaitText("textBoxDeviceInfo", "Flex4019 Ver1.0 1.0");
+            }
+        }
+
+        [Fact]
+        public void ModuleInfoShowsDateTimeAndSerial()
+        {
+            using (var host = Started())
+            {
+                host.WaitText("textBoxDeviceSerNo", "1069");
+                Blank(host, "textBoxDeviceManuDate", "textBoxDeviceManuTime", "textBoxDeviceSerNo");
+                host.Click("buttonGetModInfo");
+                host.WaitText("textBoxDeviceManuDate", "2024-3-15");
+                host.WaitText("textBoxDeviceManuTime", "10:30");
+                host.WaitText("textBoxDeviceSerNo", "1069");
+            }
+        }
+
+        [Fact]
+        public void MeasuredValuesArePolled()
+        {
+            using (var host = Started())
+            {
+                WaitChannels(host, "textBoxMSV", "1234", "-5678", "100000", "0");
+            }
+        }
+
+        [Fact]
+        public void ColdJunctionTemperatureIsPolled()
+        {
+            using (var host = Started())
+            {
+                host.WaitText("textBoxColdTemperature", "25.3");
+            }
+        }
+
+        [Fact]
+        public void CalibratedValuesArePolled()
+        {
+            using (var host = Started())
+            {
+                WaitChannels(host, "textBoxCalibedMSV", "251", "-12", "0");
+            }
+        }
+
+        [Fact]
+        public void SerialSettingsReadAndWrite()
+        {
+            using (var host = Started())
+            {
+                host.WaitText("textBoxUsartAddress", "4");
+                host.WaitText("comboBoxUsartBaudrate", "9600bps");
+                host.WaitText("comboBoxUsartProtocol", "Modbus-RTU");
+                host.WaitText("comboBoxUsartParity", "无校验");
+                host.WaitText("comboBoxUsartDataBits", "8位");
+                host.WaitText("comboBoxUsartStopBits", "1位");
+                host.WaitText("textBoxUsartResponseDelay", "10");
+                host.WaitText("textBoxUsartActiveOutputInterval", "0");
+                host.WaitText("textBoxUsartAddressSwitch", "4");
+
+                host.SetText("textBoxUsartResponseDelay", "25");
+                host.Click("buttonSetUsart");
+                WaitMessage(host, "设置串口通信参数成功");
+                Assert.Equal(25, Bus.Value(Bus.Unit4019, 'h', 0x0206));
+                Assert.Equal(3, Bus.Value(Bus.Unit4019, 'h', 0x0201));
+                Blank(host, "textBoxUsartResponseDelay", "comboBoxUsartBaudrate", "textBoxUsartAddressSwitch");
+                host.Click("buttonGetUsart");
+                host.WaitText("textBoxUsartResponseDelay", "25");
+                host.WaitText("comboBoxUsartBaudrate", "9600bps");
+                host.WaitText("textBoxUsartAddressSwitch", "4");
+            }
+        }
+
+        [Fact]
+        public void CalibrationValuesReadAndWrite()
+        {
+            using (var host = Started())
+            {
+                WaitChannels(host, "textBoxCalibValue", "1000", "-1000", "0");
+
+                host.SetText("textBoxCalibValueChnl0", "12.7");
+                host.SetText("textBoxCalibValueChnl1", "-3");
+                host.Click("buttonSetCalibedValue");
+                WaitMessage(host, "设置校准值成功");
+                Assert.Equal(12, Bus.Value(Bus.Unit4019, 'h', 0x0030));
+                Assert.Equal(-3, (short)Bus.Value(Bus.Unit4019, 'h', 0x0031));
+                Blank(host, "textBoxCalibValueChnl0", "textBoxCalibValueChnl1");
+                host.Click("buttonGetCalibedValue");
+                WaitChannels(host, "textBoxCalibValue", "12", "-3", "0");
+            }
+        }
+
+        [Fact]
+        public void SensorTypeReadAndWrite()
+        {
+            using (var host = Started())
+            {
+                WaitChannels(host, "comboBoxSensorType", "K 型(热电偶)", "+/-0~20mA(电流)", "+/-10mV(电压)", "J 型(热电偶)");
+
+                host.Find<ComboBox>("comboBoxSensorTypeAll").SelectedIndex = 0x19;
+                host.Click("buttonSetSensorType");
+                WaitMessage(host, "设置传感器类型成功");
+                for (int i = 0; i < 8; i++)
+                {
+                    Assert.Equal(0x19, Bus.Value(Bus.Unit4019, 'h', 0x0060 + i));
+                }
+                Blank(host, "comboBoxSensorTypeChnl0", "comboBoxSensorTypeChnl7");
+                host.Click("buttonGetSensorType");
+                host.WaitText("comboBoxSensorTypeChnl0", "+/-10V(电压)");
+                host.WaitText("comboBoxSensorTypeChnl7", "+/-10V(电压)");
+            }
+        }
+
+        [Fact]
+        public void FilterOrderReadAndWrite()
+        {
+            using (var host = Started())
+            {
+                WaitChannels(host, "comboBoxFilterOrder", "3次滤波", "不滤波", "15次滤波");
+
+                host.Find<ComboBox>("comboBoxFilterOrderAll").SelectedIndex = 8;
+                host.Click("buttonSetFilterOrder");
+                WaitMessage(host, "设置滤波次数成功");
+                for (int i = 0; i < 8; i++)
+                {
+                    Assert.Equal(8, Bus.Value(Bus.Unit4019, 'h', 0x0070 + i));
+                }
+                Blank(host, "comboBoxFilterOrderChnl0", "comboBoxFilterOrderChnl7");
+                host.Click("buttonGetFilterOrder");
+                host.WaitText("comboBoxFilterOrderChnl0", "8次滤波");
+                host.WaitText("comboBoxFilterOrderChnl7", "8次滤波");
+            }
+        }
+
+        [Fact]
+        public void ChannelEnableReadAndWrite()
+        {
+            using (var host = Started())
+            {
+                WaitChannels(host, "comboBoxChnlEnable", "通道使能", "通道禁用", "通道使能", "通道禁用");
+
+                host.Find<ComboBox>("comboBoxChnlEnableAll").SelectedIndex = 1;
+                host.Click("buttonSetChannelCfg");
+                WaitMessage(host, "设置通道使能成功");
+                for (int i = 0; i < 8; i++)
+                {
+                    Assert.Equal(0, Bus.Value(Bus.Unit4019, 'h', 0x0100 + i));
+                }
+                Blank(host, "comboBoxChnlEnableChnl0", "comboBoxChnlEnableChnl2");
+                host.Click("buttonGetChannelCfg");
+                host.WaitText("comboBoxChnlEnableChnl0", "通道禁用");
+                host.WaitText("comboBoxChnlEnableChnl2", "通道禁用");
+            }
+        }
+
+        [Fact]
+        public void ModuleConfigReadAndWrite()
+        {
+            using (var host = Started())
+            {
+                host.WaitText("comboBoxModuleCfgCJC", "开启热电偶冷端补偿");
+                host.WaitText("comboBoxModuleCfgAcqFreq", "48ms/通道");
+                host.WaitText("comboBoxModuleCfgOpenCirDetect", "开启热电偶断线检测");
+
+                host.Find<ComboBox>("comboBoxModuleCfgCJC").SelectedValue = 0;
+                host.Find<ComboBox>("comboBoxModuleCfgAcqFreq").SelectedValue = 13;
+                host.Find<ComboBox>("comboBoxModuleCfgOpenCirDetect").SelectedValue = 0;
+                host.Click("buttonSetModuleCfg");
+                WaitMessage(host, "设置参数配置成功");
+                Assert.Equal(0, Bus.Value(Bus.Unit4019, 'h', 0x0230));
+                Assert.Equal(13, Bus.Value(Bus.Unit4019, 'h', 0x0231));
+                Assert.Equal(0, Bus.Value(Bus.Unit4019, 'h', 0x0232));
+                Blank(host, "comboBoxModuleCfgCJC", "comboBoxModuleCfgAcqFreq", "comboBoxModuleCfgOpenCirDetect");
+                host.Click("buttonGetModuleCfg");
+                host.WaitText("comboBoxModuleCfgCJC", "关闭热电偶冷端补偿");
+                host.WaitText("comboBoxModuleCfgAcqFreq", "480ms/通道(50/60HZ抑制优于74db)");
+                host.WaitText("comboBoxModuleCfgOpenCirDetect", "关闭热电偶断线检测");
+            }
+        }
+
+        [Fact]
+        public void RefreshAllReadsAgain()
+        {
+            using (var host = Started())
+            {
+                host.WaitText("textBoxDeviceSerNo", "1069");
+                host.WaitText("textBoxUsartAddress", "4");
+                Blank(host, "textBoxDeviceInfo", "textBoxDeviceSerNo", "textBoxUsartAddress");
+                host.Click("buttonRefreshAllParams");
+                host.WaitText("textBoxDeviceInfo", "Flex4019 Ver1.0 1.0");
+                host.WaitText("textBoxDeviceSerNo", "1069");
+                host.WaitText("textBoxUsartAddress", "4");
+            }
+        }
+
+        [Fact]
+        public void StopEndsCommunication()
+        {
+            using (var host = Started())
+            {
+                host.WaitText("textBoxDeviceInfo", "Flex4019 Ver1.0 1.0");
+                host.Click("buttonStopComm");
+                Assert.False(host.Panel.IsRunning());
+                Assert.True(host.Find<Button>("buttonStartComm").Enabled);
+                host.Click("buttonGetDeviceInfo");
+                WaitMessage(host, "尚未启动通信");
+            }
+        }
+
+        [Fact]
+        public void UnansweredModuleShowsFailure()
+        {
+            using (var host = new PanelHost<UCFlex4019>())
+            {
+                host.Start(9);
+                host.WaitFor(() => host.Status().Contains("失败"), "a failure status");
+                Assert.Equal(Color.Red, host.Find<TextBox>("textBoxCurrentStatus").BackColor);
+                Assert.Equal("", host.Text("textBoxDeviceInfo"));
+            }
+        }
+
+        [Fact]
+        public void SetRefusesInvalidNumbers()
+        {
+            using (var host = Started())
+            {
+                host.WaitText("textBoxUsartAddress", "4");
+                host.SetText("textBoxCalibValueChnl0", "abc");
+                host.Click("buttonSetCalibedValue");
+                WaitMessage(host, "值错误，请重新输入");
+                host.SetText("textBoxUsartResponseDelay", "x");
+                host.Click("buttonSetUsart");
+                WaitMessage(host, "输入错误!");
+                PanelHost<UCFlex4019>.Pump(500);
+                Assert.DoesNotContain(host.Messages, m => m.Contains("成功"));
+            }
+        }
+    }
+}
