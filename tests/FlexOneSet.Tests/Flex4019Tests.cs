@@ -17,7 +17,7 @@ namespace FlexOneSet.Tests
             return host;
         }
 
-        // Empties text boxes and combo boxes, so that a later read must fill them again.
+        // Empties text boxes and unselects combo boxes (mono then shows the first item), so that a later read must fill them again.
         private static void Blank(PanelHost<UCFlex4019> host, params string[] names)
         {
             foreach (string name in names)
