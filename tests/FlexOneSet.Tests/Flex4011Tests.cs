@@ -373,8 +373,8 @@ namespace FlexOneSet.Tests
                 {
                     host.SetText(name, "");
                 }
+                Assert.Equal("", host.Text(name));
             }
-            Assert.Equal("", host.Text(names[0]));
         }
 
         internal static void WaitMessage<T>(PanelHost<T> host, string text) where T : UserControl, ICommController, new()
