@@ -7,5 +7,5 @@ set -eu
 cd "$(dirname "$0")/.."
 dotnet build src/FlexOneSet.csproj -v q -nologo
 eval "$(scripts/bus-start.sh "$@")"
-trap scripts/bus-stop.sh EXIT
+trap "scripts/bus-stop.sh > /dev/null" EXIT
 mono src/bin/Debug/net48/FlexOneSet.exe
