@@ -110,6 +110,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
 
 
                 }
+                if (commRequest == null)
+                {
+                    System.Threading.Thread.Sleep(10);
+                    continue;
+                }
                 CommResponse commResponse = new CommResponse();
                 commResponse.command = commRequest.command;
                 commResponse.errorCode = -1;
