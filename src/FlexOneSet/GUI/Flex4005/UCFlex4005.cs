@@ -470,7 +470,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                         MessageBox.Show(msg);
                         SetCurrentStatus(msg);
                     }
-                    GetStatusDQ();
+                    GetSafetyValueDQ();
                     break;
 
                 case ENUM_COMMAND_FLEX4005.GetStatusDQ:
@@ -797,7 +797,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                         MessageBox.Show(msg);
                         SetCurrentStatus(msg);
                     }
-                    GetMsv100MvLow();
+                    GetMsv100MvHigh();
 
                     break;
                 case ENUM_COMMAND_FLEX4005.GET_MSV_1000MV_LOW:
@@ -836,7 +836,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                         MessageBox.Show(msg);
                         SetCurrentStatus(msg);
                     }
-                    GetMsv100MvLow();
+                    GetMsv1000MvLow();
 
                     break;
                 case ENUM_COMMAND_FLEX4005.GET_MSV_1000MV_HIGH:
@@ -875,7 +875,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                         MessageBox.Show(msg);
                         SetCurrentStatus(msg);
                     }
-                    GetMsv100MvLow();
+                    GetMsv1000MvHigh();
 
                     break;
                 #endregion
