@@ -510,7 +510,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                         SetCurrentStatus(m);
                     }
 
-                    GetStatusDQ();
+                    GetSafetyValueDQ();
                     break;
 
                 case ENUM_COMMAND_FLEX3015.GetSafetyValueDQ:
@@ -874,7 +874,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                         MessageBox.Show(m);
                         SetCurrentStatus(m);
                     }
-                    GetMsv100MvLow();
+                    GetMsv100MvHigh();
                     break;
 
                 case ENUM_COMMAND_FLEX3015.GET_MSV_1000MV_LOW:
@@ -917,7 +917,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                         MessageBox.Show(m);
                         SetCurrentStatus(m);
                     }
-                    GetMsv100MvLow();
+                    GetMsv1000MvLow();
                     break;
                 case ENUM_COMMAND_FLEX3015.GET_MSV_1000MV_HIGH:
                     if (c.errorCode != 0)
@@ -960,7 +960,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                         MessageBox.Show(m);
                         SetCurrentStatus(m);
                     }
-                    GetMsv100MvLow();
+                    GetMsv1000MvHigh();
                     break;
 
             }

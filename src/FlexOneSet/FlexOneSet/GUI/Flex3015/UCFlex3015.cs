@@ -434,7 +434,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 MessageBox.Show("尚未启动通信");
                 return;
             }
-            SetCfgDQ();
+            SetSafetyValueDQ();
         }
         private void SetSafetyValueDQ()
         {
