@@ -128,7 +128,6 @@ namespace FlexOneSet.Tests
 
         public void Dispose()
         {
-            answerer.Stop();
             if (Panel.IsRunning())
             {
                 Panel.Stop();
@@ -136,6 +135,7 @@ namespace FlexOneSet.Tests
             form.Close();
             form.Dispose();
             Pump(50);
+            answerer.Stop();
         }
     }
 }

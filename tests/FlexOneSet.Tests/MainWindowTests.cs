@@ -1,0 +1,123 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Com.DrasaRen.FlexOneSet.GUI;
+using Com.DrasaRen.FlexOneSet.GUI.Flex4011;
+using Xunit;
+
+namespace FlexOneSet.Tests
+{
+    /// <summary>
+    /// The main window as the user drives it: device search over the stand-in bus, double-click on a
+    /// found module, closing the window. Dialogs are answered from a WinForms timer as a user would.
+    /// </summary>
+    public class MainWindowTests
+    {
+        private sealed class MainWindow : IDisposable
+        {
+            public readonly FormMain Form = new FormMain();
+            private readonly Timer answerer = new Timer();
+
+            public MainWindow()
+            {
+                Form.Show();
+                answerer.Interval = 50;
+                answerer.Tick += Answer;
+                answerer.Start();
+                PanelHost<UCFlex4011>.Pump(100);
+            }
+
+            public C Find<C>(string name) where C : Control
+            {
+                return (C)Form.Controls.Find(name, true).Single();
+            }
+
+            public TreeNode[] Search()
+            {
+                Find<ToolStrip>("toolStripMain").Items["toolStripButtonSearchDevices"].PerformClick();
+                return Find<TreeView>("treeViewDevices").Nodes[0].Nodes.Cast<TreeNode>()
+                    .Single(n => n.Text == Bus.Port).Nodes.Cast<TreeNode>().ToArray();
+            }
+
+            // OK on every confirmation; the search dialog gets the bus port, addresses 1..7 and a short timeout.
+            private void Answer(object sender, EventArgs e)
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open.GetType().Name.Contains("MessageBox"))
+                    {
+                        open.DialogResult = DialogResult.OK;
+                    }
+                    else if (open is FormDeviceSearchParams && open.Visible)
+                    {
+                        CheckedListBox ports = (CheckedListBox)open.Controls["checkedListBoxCommPort"];
+                        for (int i = 0; i < ports.Items.Count; i++)
+                        {
+                            ports.SetItemChecked(i, ports.GetItemText(ports.Items[i]) == Bus.Port);
+                        }
+                        open.Controls["textBoxModbusAddressFrom"].Text = "1";
+                        open.Controls["textBoxModbusAddressTo"].Text = "8";
+                        open.Controls["textBoxCommTimeout"].Text = "50";
+                        ((Button)open.Controls["buttonOK"]).PerformClick();
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                Form.Close();
+                PanelHost<UCFlex4011>.Pump(100);
+                answerer.Stop();
+                Form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SearchFindsEveryModuleWithItsName()
+        {
+            using (var main = new MainWindow())
+            {
+                TreeNode[] found = main.Search();
+
+                string[] expected = { "Flex4005", "Flex4011", "Flex4015", "Flex4019", "Flex4025", "Flex4029", "Flex3015" };
+                Assert.Equal(expected.Length, found.Length);
+                for (int i = 0; i < expected.Length; i++)
+                {
+                    Assert.StartsWith(expected[i] + "--设备地址:" + (i + 1) + " 协议:Modbus-RTU " + Bus.Port + ",9600bps,8位数据位,无校验,1位停止位", found[i].Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void DoubleClickOpensTheModuleTabWithItsSettingsAndClosingStopsIt()
+        {
+            using (var main = new MainWindow())
+            {
+                TreeNode node = main.Search().Single(n => n.Text.StartsWith("Flex4011--"));
+                TreeView tree = main.Find<TreeView>("treeViewDevices");
+                tree.SelectedNode = node;
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+
+                TabPage tab = main.Find<TabControl>("tabControlDevices").SelectedTab;
+                Assert.Equal("tabPageFlex4011", tab.Name);
+                UserControl panel = (UserControl)tab.Controls[0];
+                Assert.StartsWith("设备地址:2 协议:Modbus-RTU " + Bus.Port, panel.Controls.Find("textBoxCommParams", true)[0].Text);
+
+                ((Button)panel.Controls.Find("buttonStartComm", true)[0]).PerformClick();
+                TextBox identity = (TextBox)panel.Controls.Find("textBoxDeviceInfo", true)[0];
+                DateTime end = DateTime.Now.AddSeconds(8);
+                while (identity.Text != "Flex4011 Ver1.0 1.0" && DateTime.Now < end)
+                {
+                    PanelHost<UCFlex4011>.Pump(20);
+                }
+                Assert.Equal("Flex4011 Ver1.0 1.0", identity.Text);
+
+                main.Form.Close();
+                PanelHost<UCFlex4011>.Pump(100);
+                Assert.False(((ICommController)panel).IsRunning());
+            }
+        }
+    }
+}
