@@ -18,6 +18,7 @@ namespace FlexOneSet.Tests
         {
             public readonly FormMain Form = new FormMain();
             private readonly Timer answerer = new Timer();
+            public string About;
 
             public MainWindow()
             {
@@ -40,7 +41,8 @@ namespace FlexOneSet.Tests
                     .Single(n => n.Text == Bus.Port).Nodes.Cast<TreeNode>().ToArray();
             }
 
-            // OK on every confirmation; the search dialog gets the bus port, addresses 1..7 and a short timeout.
+            // OK on every confirmation; the search dialog gets the bus port, addresses 1..7 and a short
+            // timeout; the about box is read and closed.
             private void Answer(object sender, EventArgs e)
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
@@ -60,6 +62,11 @@ namespace FlexOneSet.Tests
                         open.Controls["textBoxModbusAddressTo"].Text = "8";
                         open.Controls["textBoxCommTimeout"].Text = "50";
                         ((Button)open.Controls["buttonOK"]).PerformClick();
+                    }
+                    else if (open is FormAboutUs && open.Visible)
+                    {
+                        About = open.Text + ": " + open.Controls["labelProductName"].Text + " " + open.Controls["labelProductVersion"].Text;
+                        ((Button)open.Controls["buttonClose"]).PerformClick();
                     }
                 }
             }
@@ -86,6 +93,16 @@ namespace FlexOneSet.Tests
                 {
                     Assert.StartsWith(expected[i] + "--设备地址:" + (i + 1) + " 协议:Modbus-RTU " + Bus.Port + ",9600bps,8位数据位,无校验,1位停止位", found[i].Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void AboutShowsNameAndVersion()
+        {
+            using (var main = new MainWindow())
+            {
+                main.Find<ToolStrip>("toolStripMain").Items["toolStripButtonAboutUs"].PerformClick();
+                Assert.Equal("关于系统: FlexOneSet 版本 1.0.0", main.About);
             }
         }
 
