@@ -23,7 +23,7 @@ namespace Modbus.IO
             WaitToRetryMilliseconds = 250;
         }
 
-        public SerialPort SerialPort
+        internal SerialPort SerialPort
         {
             get { return serialPort; }
         }
@@ -48,7 +48,7 @@ namespace Modbus.IO
 
         // Sends unit + function + data + CRC and returns the reply without unit, function and CRC
         // (for FC01/03/04 that is the byte count and the data; for FC05/06/16 the echoed 4 bytes).
-        public byte[] UnicastMessage(byte slaveAddress, byte functionCode, byte[] data)
+        internal byte[] UnicastMessage(byte slaveAddress, byte functionCode, byte[] data)
         {
             byte[] request = BuildFrame(slaveAddress, functionCode, data);
             int attempt = 0;
@@ -79,7 +79,7 @@ namespace Modbus.IO
             }
         }
 
-        public static byte[] BuildFrame(byte slaveAddress, byte functionCode, byte[] data)
+        private static byte[] BuildFrame(byte slaveAddress, byte functionCode, byte[] data)
         {
             byte[] frame = new byte[data.Length + 4];
             frame[0] = slaveAddress;

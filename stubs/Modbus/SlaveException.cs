@@ -9,16 +9,7 @@ namespace Modbus
             : base(string.Format("Slave {0} answered function code {1} with exception code {2} ({3}).",
                 slaveAddress, functionCode, slaveExceptionCode, Describe(slaveExceptionCode)))
         {
-            SlaveAddress = slaveAddress;
-            FunctionCode = functionCode;
-            SlaveExceptionCode = slaveExceptionCode;
         }
-
-        public byte SlaveAddress { get; private set; }
-
-        public byte FunctionCode { get; private set; }
-
-        public byte SlaveExceptionCode { get; private set; }
 
         private static string Describe(byte code)
         {
