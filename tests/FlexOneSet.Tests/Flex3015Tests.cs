@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Com.DrasaRen.FlexOneSet.GUI.Flex3015;
 using Xunit;
@@ -13,8 +12,7 @@ namespace FlexOneSet.Tests
         /// output states (seeded DQ0 on) come only after every read Start queued.</summary>
         private static PanelHost<UCFlex3015> Started()
         {
-            PanelHost<UCFlex3015> host = new PanelHost<UCFlex3015>();
-            host.Start(Bus.Unit3015);
+            PanelHost<UCFlex3015> host = PanelHost<UCFlex3015>.Started(Bus.Unit3015);
             WaitChecked(host, "checkBoxStatusDQ0", true);
             return host;
         }
@@ -23,26 +21,9 @@ namespace FlexOneSet.Tests
         private static void ReadsBack(PanelHost<UCFlex3015> host, string button, string control, string expected)
         {
             Assert.Equal(expected, host.Text(control));
-            Control shown = host.Find<Control>(control);
-            if (shown is ComboBox)
-            {
-                ((ComboBox)shown).SelectedIndex = -1;
-            }
-            else
-            {
-                shown.Text = "";
-            }
-            Assert.NotEqual(expected, shown.Text);
+            host.Blank(control);
             host.Click(button);
             host.WaitText(control, expected);
-        }
-
-        /// <summary>Clicks a check box as a user does (toggles it and raises Click).</summary>
-        private static void ClickCheckBox(PanelHost<UCFlex3015> host, string name)
-        {
-            CheckBox box = host.Find<CheckBox>(name);
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
-            PanelHost<UCFlex3015>.Pump(10);
         }
 
         private static void WaitChecked(PanelHost<UCFlex3015> host, string name, bool on)
@@ -286,7 +267,7 @@ namespace FlexOneSet.Tests
         {
             using (var host = Started())
             {
-                ClickCheckBox(host, "checkBoxSafeValueDQ0");
+                host.ClickCheckBox("checkBoxSafeValueDQ0");
                 ReadsBack(host, "buttonGetCtrlMethod", "comboBoxCtrlMethodDQ0", "上限报警");
                 WaitChecked(host, "checkBoxSafeValueDQ0", true);
                 Assert.Equal("加热控制(ON/OFF方法)", host.Text("comboBoxCtrlMethodDQ1"));
@@ -313,7 +294,7 @@ namespace FlexOneSet.Tests
         {
             using (var host = Started())
             {
-                ClickCheckBox(host, "checkBoxSafeValueDQ0");
+                host.ClickCheckBox("checkBoxSafeValueDQ0");
                 WaitChecked(host, "checkBoxSafeValueDQ0", false);
                 host.Click("buttonGetSafeValueDQ");
                 WaitChecked(host, "checkBoxSafeValueDQ0", true);
@@ -326,7 +307,7 @@ namespace FlexOneSet.Tests
         {
             using (var host = Started())
             {
-                ClickCheckBox(host, "checkBoxSafeValueDQ7");
+                host.ClickCheckBox("checkBoxSafeValueDQ7");
                 host.Click("buttonSetSafeValueDQ");
                 WaitBus(host, 'h', 0x00D1, 0x81);
                 host.WaitFor(() => host.Messages.Exists(m => m.Contains("设置开关量输出安全值成功")), "set message");
@@ -351,7 +332,7 @@ namespace FlexOneSet.Tests
         {
             using (var host = Started())
             {
-                ClickCheckBox(host, "checkBoxStatusDQ3");
+                host.ClickCheckBox("checkBoxStatusDQ3");
                 WaitBus(host, 'c', 3, 1);
                 // what the polled read shows, not what the click left
                 host.Find<CheckBox>("checkBoxStatusDQ3").Checked = false;

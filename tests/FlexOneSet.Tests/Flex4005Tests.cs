@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using System.Reflection;
+using System.Linq;
 using System.Windows.Forms;
 using Com.DrasaRen.FlexOneSet.GUI.Flex4005;
 using Xunit;
@@ -14,13 +14,6 @@ namespace FlexOneSet.Tests
     /// </summary>
     public class Flex4005Tests
     {
-        private static PanelHost<UCFlex4005> Started()
-        {
-            PanelHost<UCFlex4005> host = new PanelHost<UCFlex4005>();
-            host.Start(Bus.Unit4005);
-            return host;
-        }
-
         private static string Shown(PanelHost<UCFlex4005> host, string name)
         {
             ComboBox combo = host.Find<Control>(name) as ComboBox;
@@ -33,20 +26,7 @@ namespace FlexOneSet.Tests
 
         private static void Clear(PanelHost<UCFlex4005> host, string[] shows)
         {
-            foreach (string show in shows)
-            {
-                Control control = host.Find<Control>(show.Split('=')[0]);
-                if (control is ComboBox)
-                {
-                    // a bound combo box takes -1 only the second time
-                    ((ComboBox)control).SelectedIndex = -1;
-                    ((ComboBox)control).SelectedIndex = -1;
-                }
-                else
-                {
-                    control.Text = "";
-                }
-            }
+            host.Blank(shows.Select(show => show.Split('=')[0]).ToArray());
         }
 
         private static void WaitShown(PanelHost<UCFlex4005> host, string[] shows)
@@ -95,18 +75,10 @@ namespace FlexOneSet.Tests
             WaitShown(host, shows);
         }
 
-        /// <summary>A user's click on a check box: it toggles and raises Click.</summary>
-        private static void ClickCheckBox(PanelHost<UCFlex4005> host, string name)
-        {
-            MethodInfo onClick = typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            onClick.Invoke(host.Find<CheckBox>(name), new object[] { EventArgs.Empty });
-            PanelHost<UCFlex4005>.Pump(10);
-        }
-
         [Fact]
         public void StartShowsSettingsAndStopEndsCommunication()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Assert.Equal(string.Format("设备地址:1 协议:Modbus-RTU {0},9600bps,8位数据位,无校验,1位停止位", Bus.Port), host.Text("textBoxCommParams"));
                 Assert.False(host.Find<Button>("buttonStartComm").Enabled);
@@ -123,7 +95,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void RefreshAllRereadsTheModule()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonRefreshAllParams", "textBoxDeviceInfo=Flex4005 Ver1.0 1.0", "textBoxDeviceManuDate=2025-12-31");
             }
@@ -132,7 +104,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsIdentity()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetDeviceInfo", "textBoxDeviceInfo=Flex4005 Ver1.0 1.0");
             }
@@ -141,7 +113,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsModuleInfo()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetModInfo", "textBoxDeviceManuDate=2025-12-31", "textBoxDeviceManuTime=14:45", "textBoxDeviceSerNo=1234");
             }
@@ -150,7 +122,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsAndWritesSerialParams()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetUsart", "textBoxUsartAddress=1", "comboBoxUsartBaudrate=3", "comboBoxUsartProtocol=0", "comboBoxUsartParity=2",
                     "comboBoxUsartDataBits=1", "comboBoxUsartStopBits=0", "textBoxUsartResponseDelay=10", "textBoxUsartActiveOutputInterval=100", "textBoxUsartAddressSwitch=1");
@@ -162,7 +134,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ShowsMeasuredValues()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetMSV", "textBoxMSVChnl0=65538", "textBoxMSVChnl1=-300");
             }
@@ -171,7 +143,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ShowsCalibratedValues()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetCalibedMSV", "textBoxCalibedMSVChnl0=215", "textBoxCalibedMSVChnl1=-40");
             }
@@ -180,7 +152,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsAndWritesCalibrationValue()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetCalibedValue", "textBoxCalibValueChnl0=12", "textBoxCalibValueChnl1=-7");
                 Writes(host, "buttonSetCalibedValue", 0x0030, "textBoxCalibValueChnl0=20", "textBoxCalibValueChnl1=-3");
@@ -190,7 +162,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsAndWritesSensorTypes()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetSensorType", "comboBoxSensorTypeChnl0=3", "comboBoxSensorTypeChnl1=5");
                 host.Find<ComboBox>("comboBoxSensorTypeAll").SelectedIndex = 7;
@@ -202,7 +174,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsAndWritesFilterOrders()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetFilterOrder", "comboBoxFilterOrderChnl0=4", "comboBoxFilterOrderChnl1=9");
                 host.Find<ComboBox>("comboBoxFilterOrderAll").SelectedIndex = 2;
@@ -220,7 +192,7 @@ namespace FlexOneSet.Tests
         [InlineData("SetPointDeadBand", 0x0150, "3", "4")]
         public void ReadsAndWritesAlarmValues(string job, int address, string seed0, string seed1)
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGet" + job, "textBox" + job + "Chnl0=" + seed0, "textBox" + job + "Chnl1=" + seed1);
                 Writes(host, "buttonSet" + job, address, "textBox" + job + "Chnl0=-21", "textBox" + job + "Chnl1=11");
@@ -230,7 +202,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsAndWritesDqAlarmChannels()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetAlmCfgDQ", "comboBoxAlmCfgDQ0=0", "comboBoxAlmCfgDQ1=1", "comboBoxAlmCfgDQ2=1", "comboBoxAlmCfgDQ3=0");
                 Writes(host, "buttonSetAlmCfgDQ", 0x00F0, "comboBoxAlmCfgDQ0=1", "comboBoxAlmCfgDQ1=0", "comboBoxAlmCfgDQ2=0", "comboBoxAlmCfgDQ3=1");
@@ -240,7 +212,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsAndWritesDqControlMethods()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetCtrlMethod", "comboBoxCtrlMethodDQ0=1", "comboBoxCtrlMethodDQ1=3", "comboBoxCtrlMethodDQ2=4", "comboBoxCtrlMethodDQ3=6");
                 Writes(host, "buttonSetCtrlMethod", 0x00E0, "comboBoxCtrlMethodDQ0=0", "comboBoxCtrlMethodDQ1=2", "comboBoxCtrlMethodDQ2=5", "comboBoxCtrlMethodDQ3=6");
@@ -250,12 +222,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsAndWritesDqSafeValues()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 string[] seeded = { "checkBoxSafeValueDQ0=ON", "checkBoxSafeValueDQ1=OFF", "checkBoxSafeValueDQ2=ON", "checkBoxSafeValueDQ3=OFF" };
                 Reads(host, "buttonGetSafeValueDQ", seeded);
-                ClickCheckBox(host, "checkBoxSafeValueDQ0");
-                ClickCheckBox(host, "checkBoxSafeValueDQ1");
+                host.ClickCheckBox("checkBoxSafeValueDQ0");
+                host.ClickCheckBox("checkBoxSafeValueDQ1");
                 Assert.Equal("ON", host.Text("checkBoxSafeValueDQ1"));
                 Clear(host, seeded);
                 host.Click("buttonSetSafeValueDQ");
@@ -267,7 +239,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ShowsDqStates()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetStatusDQ", "checkBoxStatusDQ0=ON", "checkBoxStatusDQ1=OFF", "checkBoxStatusDQ2=OFF", "checkBoxStatusDQ3=ON");
             }
@@ -276,13 +248,13 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SwitchesOneDq()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 host.WaitText("checkBoxStatusDQ0", "ON");
-                ClickCheckBox(host, "checkBoxStatusDQ2");
+                host.ClickCheckBox("checkBoxStatusDQ2");
                 host.WaitFor(() => Bus.Value(Bus.Unit4005, 'c', 2) == 1, "coil 2 on");
                 host.WaitText("checkBoxStatusDQ2", "ON");
-                ClickCheckBox(host, "checkBoxStatusDQ2");
+                host.ClickCheckBox("checkBoxStatusDQ2");
                 host.WaitFor(() => Bus.Value(Bus.Unit4005, 'c', 2) == 0, "coil 2 off");
                 host.WaitText("checkBoxStatusDQ2", "OFF");
             }
@@ -291,7 +263,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ReadsAndWritesSafeValueTimeout()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 Reads(host, "buttonGetSafeValueTimeout", "textBoxSafeValueTimeOut=50");
                 Writes(host, "buttonSetSafeValueTimeout", 0x00D0, "textBoxSafeValueTimeOut=30");
@@ -314,7 +286,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void BadInputIsRefusedAndNotSent()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4005>.Started(Bus.Unit4005))
             {
                 host.WaitFor(() => Shown(host, "comboBoxUsartStopBits") != "", "serial params read");
                 host.SetText("textBoxUsartAddress", "7");

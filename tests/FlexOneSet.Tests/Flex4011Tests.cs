@@ -51,14 +51,14 @@ namespace FlexOneSet.Tests
                 Assert.True(host.Find<Button>("buttonStartComm").Enabled);
                 Assert.False(host.Find<Button>("buttonStopComm").Enabled);
                 host.Click("buttonGetDeviceInfo");
-                WaitMessage(host, "尚未启动通信");
+                host.WaitMessage("尚未启动通信");
             }
         }
 
         [Fact]
         public void DeviceIdentityButtonReadsIdentity()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 Reread(host, "buttonGetDeviceInfo", "textBoxDeviceInfo", "Flex4011 Ver1.0 1.0");
             }
@@ -67,10 +67,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ModuleInfoButtonShowsDateTimeAndSerial()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("textBoxDeviceSerNo", "1068");
-                Blank(host, "textBoxDeviceManuDate", "textBoxDeviceManuTime", "textBoxDeviceSerNo");
+                host.Blank("textBoxDeviceManuDate", "textBoxDeviceManuTime", "textBoxDeviceSerNo");
                 host.Click("buttonGetModInfo");
                 host.WaitText("textBoxDeviceManuDate", "2024-3-15");
                 host.WaitText("textBoxDeviceManuTime", "10:30");
@@ -81,10 +81,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void UsartReadShowsSettingsAndSwitchAddress()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("textBoxUsartAddress", "2");
-                Blank(host, "textBoxUsartAddress", "comboBoxUsartBaudrate", "comboBoxUsartParity", "comboBoxUsartDataBits", "comboBoxUsartStopBits", "textBoxUsartActiveOutputInterval");
+                host.Blank("textBoxUsartAddress", "comboBoxUsartBaudrate", "comboBoxUsartParity", "comboBoxUsartDataBits", "comboBoxUsartStopBits", "textBoxUsartActiveOutputInterval");
                 host.Click("buttonGetUsart");
                 host.WaitText("textBoxUsartAddress", "2");
                 host.WaitText("comboBoxUsartBaudrate", "9600bps");
@@ -100,12 +100,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void UsartSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("comboBoxUsartStopBits", "1位");
                 host.SetText("textBoxUsartResponseDelay", "20");
                 PressSetAndBlank(host, "buttonSetUsart", "textBoxUsartResponseDelay");
-                WaitMessage(host, "设置串口通信参数成功");
+                host.WaitMessage("设置串口通信参数成功");
                 Assert.Equal(20, Bus.Value(Bus.Unit4011, 'h', 0x0206));
                 Assert.Equal(3, Bus.Value(Bus.Unit4011, 'h', 0x0201));
                 host.WaitText("textBoxUsartResponseDelay", "20");
@@ -115,10 +115,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void MeasuredValuesArePolled()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("textBoxMSVChnl2", "100000");
-                Blank(host, "textBoxMSVChnl0", "textBoxMSVChnl1", "textBoxMSVChnl2");
+                host.Blank("textBoxMSVChnl0", "textBoxMSVChnl1", "textBoxMSVChnl2");
                 host.WaitText("textBoxMSVChnl0", "1234");
                 host.WaitText("textBoxMSVChnl1", "-5678");
                 host.WaitText("textBoxMSVChnl2", "100000");
@@ -128,10 +128,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ColdJunctionTemperatureIsPolled()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("textBoxColdTemperature", "25.3");
-                Blank(host, "textBoxColdTemperature");
+                host.Blank("textBoxColdTemperature");
                 host.WaitText("textBoxColdTemperature", "25.3");
             }
         }
@@ -139,10 +139,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibratedValuesArePolled()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("textBoxCalibedMSVChnl2", "1000");
-                Blank(host, "textBoxCalibedMSVChnl0", "textBoxCalibedMSVChnl1", "textBoxCalibedMSVChnl2");
+                host.Blank("textBoxCalibedMSVChnl0", "textBoxCalibedMSVChnl1", "textBoxCalibedMSVChnl2");
                 host.WaitText("textBoxCalibedMSVChnl0", "251");
                 host.WaitText("textBoxCalibedMSVChnl1", "-32");
                 host.WaitText("textBoxCalibedMSVChnl2", "1000");
@@ -152,7 +152,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibValueReadShowsValues()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 Reread(host, "buttonGetCalibedValue", "textBoxCalibValueChnl1", "-20");
                 Assert.Equal("10", host.Text("textBoxCalibValueChnl0"));
@@ -162,12 +162,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibValueSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("textBoxCalibValueChnl0", "10");
                 host.SetText("textBoxCalibValueChnl7", "-42");
                 PressSetAndBlank(host, "buttonSetCalibedValue", "textBoxCalibValueChnl7");
-                WaitMessage(host, "设置校准值成功");
+                host.WaitMessage("设置校准值成功");
                 Assert.Equal(-42, (short)Bus.Value(Bus.Unit4011, 'h', 0x0037));
                 host.WaitText("textBoxCalibValueChnl7", "-42");
             }
@@ -176,7 +176,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void FilterOrderReadShowsOrders()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 Reread(host, "buttonGetFilterOrder", "comboBoxFilterOrderChnl2", "15次滤波");
                 Assert.Equal("3次滤波", host.Text("comboBoxFilterOrderChnl0"));
@@ -186,12 +186,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void FilterOrderSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("comboBoxFilterOrderChnl0", "3次滤波");
                 Choose(host, "comboBoxFilterOrderChnl7", "9次滤波");
                 PressSetAndBlank(host, "buttonSetFilterOrder", "comboBoxFilterOrderChnl7");
-                WaitMessage(host, "设置滤波次数成功");
+                host.WaitMessage("设置滤波次数成功");
                 Assert.Equal(9, Bus.Value(Bus.Unit4011, 'h', 0x0077));
                 host.WaitText("comboBoxFilterOrderChnl7", "9次滤波");
             }
@@ -200,7 +200,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SensorTypeReadShowsTypes()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 Reread(host, "buttonGetSensorType", "comboBoxSensorTypeChnl2", "+ 4~20mA(电流)");
                 Assert.Equal("K 型(热电偶)", host.Text("comboBoxSensorTypeChnl0"));
@@ -211,12 +211,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SensorTypeSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("comboBoxSensorTypeChnl0", "K 型(热电偶)");
                 Choose(host, "comboBoxSensorTypeChnl7", "+ 4~20mA(电流)");
                 PressSetAndBlank(host, "buttonSetSensorType", "comboBoxSensorTypeChnl7");
-                WaitMessage(host, "设置传感器类型成功");
+                host.WaitMessage("设置传感器类型成功");
                 Assert.Equal(15, Bus.Value(Bus.Unit4011, 'h', 0x0067));
                 Assert.Equal(1, Bus.Value(Bus.Unit4011, 'h', 0x0060));
                 host.WaitText("comboBoxSensorTypeChnl7", "+ 4~20mA(电流)");
@@ -226,7 +226,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SensorTypeAllSetsEveryChannelComboOnly()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("comboBoxSensorTypeChnl0", "K 型(热电偶)");
                 Choose(host, "comboBoxSensorTypeAll", "T 型(热电偶)");
@@ -242,7 +242,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ChannelEnableReadShowsStates()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 Reread(host, "buttonGetChannelCfg", "comboBoxChnlEnableChnl1", "通道禁用");
                 Assert.Equal("通道使能", host.Text("comboBoxChnlEnableChnl0"));
@@ -253,12 +253,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ChannelEnableSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("comboBoxChnlEnableChnl0", "通道使能");
                 Choose(host, "comboBoxChnlEnableChnl7", "通道使能");
                 PressSetAndBlank(host, "buttonSetChannelCfg", "comboBoxChnlEnableChnl7");
-                WaitMessage(host, "设置通道使能成功");
+                host.WaitMessage("设置通道使能成功");
                 Assert.Equal(1, Bus.Value(Bus.Unit4011, 'h', 0x0107));
                 host.WaitText("comboBoxChnlEnableChnl7", "通道使能");
             }
@@ -267,7 +267,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ModuleCfgReadShowsConfig()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 Reread(host, "buttonGetModuleCfg", "comboBoxModuleCfgAcqFreq", "40ms/通道");
                 Assert.Equal("开启热电偶冷端补偿", host.Text("comboBoxModuleCfgCJC"));
@@ -277,12 +277,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ModuleCfgSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("comboBoxModuleCfgAcqFreq", "40ms/通道");
                 Choose(host, "comboBoxModuleCfgOpenCirDetect", "开启热电偶断线检测");
                 PressSetAndBlank(host, "buttonSetModuleCfg", "comboBoxModuleCfgOpenCirDetect");
-                WaitMessage(host, "设置参数配置成功");
+                host.WaitMessage("设置参数配置成功");
                 Assert.Equal(1, Bus.Value(Bus.Unit4011, 'h', 0x0232));
                 Assert.Equal(4, Bus.Value(Bus.Unit4011, 'h', 0x0231));
                 host.WaitText("comboBoxModuleCfgOpenCirDetect", "开启热电偶断线检测");
@@ -292,10 +292,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void RefreshAllRereadsEveryGroup()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("comboBoxModuleCfgCJC", "开启热电偶冷端补偿");
-                Blank(host, "textBoxDeviceInfo", "textBoxDeviceSerNo", "textBoxUsartAddress", "textBoxCalibValueChnl0",
+                host.Blank("textBoxDeviceInfo", "textBoxDeviceSerNo", "textBoxUsartAddress", "textBoxCalibValueChnl0",
                     "comboBoxFilterOrderChnl0", "comboBoxSensorTypeChnl0", "comboBoxChnlEnableChnl0", "comboBoxModuleCfgCJC");
                 host.Click("buttonRefreshAllParams");
                 host.WaitText("textBoxDeviceInfo", "Flex4011 Ver1.0 1.0");
@@ -326,7 +326,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void BadInputIsRefusedAndNothingWritten()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4011>.Started(Bus.Unit4011))
             {
                 host.WaitText("comboBoxUsartStopBits", "1位");
                 host.WaitText("textBoxCalibValueChnl0", "10");
@@ -334,52 +334,20 @@ namespace FlexOneSet.Tests
                 host.SetText("textBoxCalibValueChnl0", "ten");
                 host.Click("buttonSetUsart");
                 host.Click("buttonSetCalibedValue");
-                WaitMessage(host, "输入错误!");
-                WaitMessage(host, "值错误，请重新输入");
+                host.WaitMessage("输入错误!");
+                host.WaitMessage("值错误，请重新输入");
                 Assert.Equal(2, Bus.Value(Bus.Unit4011, 'h', 0x0200));
                 Assert.Equal(10, Bus.Value(Bus.Unit4011, 'h', 0x0030));
             }
-        }
-
-        private static PanelHost<UCFlex4011> StartedPanel()
-        {
-            var host = new PanelHost<UCFlex4011>();
-            host.Start(Bus.Unit4011);
-            return host;
         }
 
         /// <summary>Waits for the value the start read, empties it, presses BUTTON and waits for it again.</summary>
         internal static void Reread<T>(PanelHost<T> host, string button, string name, string expected) where T : UserControl, ICommController, new()
         {
             host.WaitText(name, expected);
-            Blank(host, name);
+            host.Blank(name);
             host.Click(button);
             host.WaitText(name, expected);
-        }
-
-        /// <summary>Empties text boxes and combo boxes, so that only a later read can fill them.</summary>
-        internal static void Blank<T>(PanelHost<T> host, params string[] names) where T : UserControl, ICommController, new()
-        {
-            foreach (string name in names)
-            {
-                ComboBox comboBox = host.Find<Control>(name) as ComboBox;
-                if (comboBox != null)
-                {
-                    // A bound combo box may fall back to item 0 on the first -1 (known WinForms quirk).
-                    comboBox.SelectedIndex = -1;
-                    comboBox.SelectedIndex = -1;
-                }
-                else
-                {
-                    host.SetText(name, "");
-                }
-                Assert.Equal("", host.Text(name));
-            }
-        }
-
-        internal static void WaitMessage<T>(PanelHost<T> host, string text) where T : UserControl, ICommController, new()
-        {
-            host.WaitFor(() => host.Messages.Any(m => m.Contains(text)), "message " + text);
         }
 
         internal static void Choose<T>(PanelHost<T> host, string name, string item) where T : UserControl, ICommController, new()
@@ -396,7 +364,7 @@ namespace FlexOneSet.Tests
         internal static void PressSetAndBlank<T>(PanelHost<T> host, string button, string name) where T : UserControl, ICommController, new()
         {
             host.Find<Button>(button).PerformClick();
-            Blank(host, name);
+            host.Blank(name);
         }
 
         /// <summary>

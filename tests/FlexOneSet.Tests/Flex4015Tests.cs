@@ -50,14 +50,14 @@ namespace FlexOneSet.Tests
                 Assert.True(host.Find<Button>("buttonStartComm").Enabled);
                 Assert.False(host.Find<Button>("buttonStopComm").Enabled);
                 host.Click("buttonGetDeviceInfo");
-                WaitMessage(host, "尚未启动通信");
+                host.WaitMessage("尚未启动通信");
             }
         }
 
         [Fact]
         public void DeviceIdentityButtonReadsIdentity()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 Reread(host, "buttonGetDeviceInfo", "textBoxDeviceInfo", "Flex4015 Ver1.0 1.0");
             }
@@ -66,10 +66,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ModuleInfoButtonShowsDateTimeAndSerial()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("textBoxDeviceSerNo", "2077");
-                Blank(host, "textBoxDeviceManuDate", "textBoxDeviceManuTime", "textBoxDeviceSerNo");
+                host.Blank("textBoxDeviceManuDate", "textBoxDeviceManuTime", "textBoxDeviceSerNo");
                 host.Click("buttonGetModInfo");
                 host.WaitText("textBoxDeviceManuDate", "2023-6-12");
                 host.WaitText("textBoxDeviceManuTime", "14:14");
@@ -80,10 +80,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void UsartReadShowsSettingsAndSwitchAddress()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("textBoxUsartAddress", "3");
-                Blank(host, "textBoxUsartAddress", "comboBoxUsartBaudrate", "comboBoxUsartParity", "comboBoxUsartDataBits", "comboBoxUsartStopBits", "textBoxUsartActiveOutputInterval");
+                host.Blank("textBoxUsartAddress", "comboBoxUsartBaudrate", "comboBoxUsartParity", "comboBoxUsartDataBits", "comboBoxUsartStopBits", "textBoxUsartActiveOutputInterval");
                 host.Click("buttonGetUsart");
                 host.WaitText("textBoxUsartAddress", "3");
                 host.WaitText("comboBoxUsartBaudrate", "19200bps");
@@ -99,12 +99,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void UsartSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("comboBoxUsartStopBits", "2位");
                 host.SetText("textBoxUsartResponseDelay", "30");
                 PressSetAndBlank(host, "buttonSetUsart", "textBoxUsartResponseDelay");
-                WaitMessage(host, "设置串口通信参数成功");
+                host.WaitMessage("设置串口通信参数成功");
                 Assert.Equal(30, Bus.Value(Bus.Unit4015, 'h', 0x0206));
                 Assert.Equal(4, Bus.Value(Bus.Unit4015, 'h', 0x0201));
                 host.WaitText("textBoxUsartResponseDelay", "30");
@@ -114,10 +114,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void MeasuredValuesArePolled()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("textBoxMSVChnl1", "-100");
-                Blank(host, "textBoxMSVChnl0", "textBoxMSVChnl1");
+                host.Blank("textBoxMSVChnl0", "textBoxMSVChnl1");
                 host.WaitText("textBoxMSVChnl0", "4321");
                 host.WaitText("textBoxMSVChnl1", "-100");
             }
@@ -126,10 +126,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibratedValuesArePolled()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("textBoxCalibedMSVChnl1", "-50");
-                Blank(host, "textBoxCalibedMSVChnl0", "textBoxCalibedMSVChnl1");
+                host.Blank("textBoxCalibedMSVChnl0", "textBoxCalibedMSVChnl1");
                 host.WaitText("textBoxCalibedMSVChnl0", "1205");
                 host.WaitText("textBoxCalibedMSVChnl1", "-50");
             }
@@ -138,7 +138,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibValueReadShowsValues()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 Reread(host, "buttonGetCalibedValue", "textBoxCalibValueChnl0", "-15");
                 Assert.Equal("25", host.Text("textBoxCalibValueChnl1"));
@@ -148,12 +148,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibValueSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("textBoxCalibValueChnl0", "-15");
                 host.SetText("textBoxCalibValueChnl5", "77");
                 PressSetAndBlank(host, "buttonSetCalibedValue", "textBoxCalibValueChnl5");
-                WaitMessage(host, "设置校准值成功");
+                host.WaitMessage("设置校准值成功");
                 Assert.Equal(77, Bus.Value(Bus.Unit4015, 'h', 0x0035));
                 host.WaitText("textBoxCalibValueChnl5", "77");
             }
@@ -162,7 +162,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void FilterOrderReadShowsOrders()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 Reread(host, "buttonGetFilterOrder", "comboBoxFilterOrderChnl1", "7次滤波");
                 Assert.Equal("2次滤波", host.Text("comboBoxFilterOrderChnl0"));
@@ -172,12 +172,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void FilterOrderSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("comboBoxFilterOrderChnl0", "2次滤波");
                 Choose(host, "comboBoxFilterOrderChnl5", "12次滤波");
                 PressSetAndBlank(host, "buttonSetFilterOrder", "comboBoxFilterOrderChnl5");
-                WaitMessage(host, "设置滤波次数成功");
+                host.WaitMessage("设置滤波次数成功");
                 Assert.Equal(12, Bus.Value(Bus.Unit4015, 'h', 0x0075));
                 host.WaitText("comboBoxFilterOrderChnl5", "12次滤波");
             }
@@ -186,7 +186,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SensorTypeReadShowsTypes()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 Reread(host, "buttonGetSensorType", "comboBoxSensorTypeChnl1", "Ni100-6180");
                 Assert.Equal("Pt1000-3851", host.Text("comboBoxSensorTypeChnl0"));
@@ -196,12 +196,12 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SensorTypeSetWritesAndRereads()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("comboBoxSensorTypeChnl0", "Pt1000-3851");
                 Choose(host, "comboBoxSensorTypeChnl5", "Cu100-428");
                 PressSetAndBlank(host, "buttonSetSensorType", "comboBoxSensorTypeChnl5");
-                WaitMessage(host, "设置传感器类型成功");
+                host.WaitMessage("设置传感器类型成功");
                 Assert.Equal(33, Bus.Value(Bus.Unit4015, 'h', 0x0065));
                 Assert.Equal(3, Bus.Value(Bus.Unit4015, 'h', 0x0060));
                 host.WaitText("comboBoxSensorTypeChnl5", "Cu100-428");
@@ -211,7 +211,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SensorTypeAllSetsEveryChannelComboOnly()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("comboBoxSensorTypeChnl0", "Pt1000-3851");
                 Choose(host, "comboBoxSensorTypeAll", "Pt100-3916");
@@ -227,10 +227,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void RefreshAllRereadsEveryGroup()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("comboBoxSensorTypeChnl0", "Pt1000-3851");
-                Blank(host, "textBoxDeviceInfo", "textBoxDeviceSerNo", "textBoxUsartAddress", "textBoxCalibValueChnl0",
+                host.Blank("textBoxDeviceInfo", "textBoxDeviceSerNo", "textBoxUsartAddress", "textBoxCalibValueChnl0",
                     "comboBoxFilterOrderChnl0", "comboBoxSensorTypeChnl0");
                 host.Click("buttonRefreshAllParams");
                 host.WaitText("textBoxDeviceInfo", "Flex4015 Ver1.0 1.0");
@@ -259,7 +259,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void BadInputIsRefusedAndNothingWritten()
         {
-            using (var host = StartedPanel())
+            using (var host = PanelHost<UCFlex4015>.Started(Bus.Unit4015))
             {
                 host.WaitText("comboBoxUsartStopBits", "2位");
                 host.WaitText("textBoxCalibValueChnl0", "-15");
@@ -267,18 +267,12 @@ namespace FlexOneSet.Tests
                 host.SetText("textBoxCalibValueChnl0", "ten");
                 host.Click("buttonSetUsart");
                 host.Click("buttonSetCalibedValue");
-                WaitMessage(host, "输入错误!");
-                WaitMessage(host, "值错误，请重新输入");
+                host.WaitMessage("输入错误!");
+                host.WaitMessage("值错误，请重新输入");
                 Assert.Equal(3, Bus.Value(Bus.Unit4015, 'h', 0x0200));
                 Assert.Equal(-15, (short)Bus.Value(Bus.Unit4015, 'h', 0x0030));
             }
         }
 
-        private static PanelHost<UCFlex4015> StartedPanel()
-        {
-            var host = new PanelHost<UCFlex4015>();
-            host.Start(Bus.Unit4015);
-            return host;
-        }
     }
 }

@@ -10,30 +10,6 @@ namespace FlexOneSet.Tests
     // After a write the boxes are emptied and read again with the group's 读取 button.
     public class Flex4019Tests
     {
-        private static PanelHost<UCFlex4019> Started()
-        {
-            var host = new PanelHost<UCFlex4019>();
-            host.Start(Bus.Unit4019);
-            return host;
-        }
-
-        // Empties text boxes and unselects combo boxes (mono then shows the first item), so that a later read must fill them again.
-        private static void Blank(PanelHost<UCFlex4019> host, params string[] names)
-        {
-            foreach (string name in names)
-            {
-                Control control = host.Find<Control>(name);
-                if (control is ComboBox)
-                {
-                    ((ComboBox)control).SelectedIndex = -1;
-                }
-                else
-                {
-                    control.Text = "";
-                }
-            }
-        }
-
         private static void WaitChannels(PanelHost<UCFlex4019> host, string prefix, params string[] texts)
         {
             for (int i = 0; i < texts.Length; i++)
@@ -42,18 +18,13 @@ namespace FlexOneSet.Tests
             }
         }
 
-        private static void WaitMessage(PanelHost<UCFlex4019> host, string text)
-        {
-            host.WaitFor(() => host.Messages.Exists(m => m.Contains(text)), "message " + text);
-        }
-
         [Fact]
         public void DeviceInfoShowsIdentity()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 host.WaitText("textBoxDeviceInfo", "Flex4019 Ver1.0 1.0");
-                Blank(host, "textBoxDeviceInfo");
+                host.Blank("textBoxDeviceInfo");
                 host.Click("buttonGetDeviceInfo");
                 host.WaitText("textBoxDeviceInfo", "Flex4019 Ver1.0 1.0");
             }
@@ -62,10 +33,10 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ModuleInfoShowsDateTimeAndSerial()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 host.WaitText("textBoxDeviceSerNo", "1069");
-                Blank(host, "textBoxDeviceManuDate", "textBoxDeviceManuTime", "textBoxDeviceSerNo");
+                host.Blank("textBoxDeviceManuDate", "textBoxDeviceManuTime", "textBoxDeviceSerNo");
                 host.Click("buttonGetModInfo");
                 host.WaitText("textBoxDeviceManuDate", "2024-3-15");
                 host.WaitText("textBoxDeviceManuTime", "10:30");
@@ -76,7 +47,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void MeasuredValuesArePolled()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 WaitChannels(host, "textBoxMSV", "1234", "-5678", "100000", "0");
             }
@@ -85,7 +56,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ColdJunctionTemperatureIsPolled()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 host.WaitText("textBoxColdTemperature", "25.3");
             }
@@ -94,7 +65,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibratedValuesArePolled()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 WaitChannels(host, "textBoxCalibedMSV", "251", "-12", "0");
             }
@@ -103,7 +74,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SerialSettingsReadAndWrite()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 host.WaitText("textBoxUsartAddress", "4");
                 host.WaitText("comboBoxUsartBaudrate", "9600bps");
@@ -117,10 +88,10 @@ namespace FlexOneSet.Tests
 
                 host.SetText("textBoxUsartResponseDelay", "25");
                 host.Click("buttonSetUsart");
-                WaitMessage(host, "设置串口通信参数成功");
+                host.WaitMessage("设置串口通信参数成功");
                 Assert.Equal(25, Bus.Value(Bus.Unit4019, 'h', 0x0206));
                 Assert.Equal(3, Bus.Value(Bus.Unit4019, 'h', 0x0201));
-                Blank(host, "textBoxUsartResponseDelay", "comboBoxUsartBaudrate", "textBoxUsartAddressSwitch");
+                host.Blank("textBoxUsartResponseDelay", "comboBoxUsartBaudrate", "textBoxUsartAddressSwitch");
                 host.Click("buttonGetUsart");
                 host.WaitText("textBoxUsartResponseDelay", "25");
                 host.WaitText("comboBoxUsartBaudrate", "9600bps");
@@ -131,17 +102,17 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibrationValuesReadAndWrite()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 WaitChannels(host, "textBoxCalibValue", "1000", "-1000", "0");
 
                 host.SetText("textBoxCalibValueChnl0", "12.7");
                 host.SetText("textBoxCalibValueChnl1", "-3");
                 host.Click("buttonSetCalibedValue");
-                WaitMessage(host, "设置校准值成功");
+                host.WaitMessage("设置校准值成功");
                 Assert.Equal(12, Bus.Value(Bus.Unit4019, 'h', 0x0030));
                 Assert.Equal(-3, (short)Bus.Value(Bus.Unit4019, 'h', 0x0031));
-                Blank(host, "textBoxCalibValueChnl0", "textBoxCalibValueChnl1");
+                host.Blank("textBoxCalibValueChnl0", "textBoxCalibValueChnl1");
                 host.Click("buttonGetCalibedValue");
                 WaitChannels(host, "textBoxCalibValue", "12", "-3", "0");
             }
@@ -150,18 +121,18 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SensorTypeReadAndWrite()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 WaitChannels(host, "comboBoxSensorType", "K 型(热电偶)", "+/-0~20mA(电流)", "+/-10mV(电压)", "J 型(热电偶)");
 
                 host.Find<ComboBox>("comboBoxSensorTypeAll").SelectedIndex = 0x19;
                 host.Click("buttonSetSensorType");
-                WaitMessage(host, "设置传感器类型成功");
+                host.WaitMessage("设置传感器类型成功");
                 for (int i = 0; i < 8; i++)
                 {
                     Assert.Equal(0x19, Bus.Value(Bus.Unit4019, 'h', 0x0060 + i));
                 }
-                Blank(host, "comboBoxSensorTypeChnl0", "comboBoxSensorTypeChnl7");
+                host.Blank("comboBoxSensorTypeChnl0", "comboBoxSensorTypeChnl7");
                 host.Click("buttonGetSensorType");
                 host.WaitText("comboBoxSensorTypeChnl0", "+/-10V(电压)");
                 host.WaitText("comboBoxSensorTypeChnl7", "+/-10V(电压)");
@@ -171,18 +142,18 @@ namespace FlexOneSet.Tests
         [Fact]
         public void FilterOrderReadAndWrite()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 WaitChannels(host, "comboBoxFilterOrder", "3次滤波", "不滤波", "15次滤波");
 
                 host.Find<ComboBox>("comboBoxFilterOrderAll").SelectedIndex = 8;
                 host.Click("buttonSetFilterOrder");
-                WaitMessage(host, "设置滤波次数成功");
+                host.WaitMessage("设置滤波次数成功");
                 for (int i = 0; i < 8; i++)
                 {
                     Assert.Equal(8, Bus.Value(Bus.Unit4019, 'h', 0x0070 + i));
                 }
-                Blank(host, "comboBoxFilterOrderChnl0", "comboBoxFilterOrderChnl7");
+                host.Blank("comboBoxFilterOrderChnl0", "comboBoxFilterOrderChnl7");
                 host.Click("buttonGetFilterOrder");
                 host.WaitText("comboBoxFilterOrderChnl0", "8次滤波");
                 host.WaitText("comboBoxFilterOrderChnl7", "8次滤波");
@@ -192,18 +163,18 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ChannelEnableReadAndWrite()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 WaitChannels(host, "comboBoxChnlEnable", "通道使能", "通道禁用", "通道使能", "通道禁用");
 
                 host.Find<ComboBox>("comboBoxChnlEnableAll").SelectedIndex = 1;
                 host.Click("buttonSetChannelCfg");
-                WaitMessage(host, "设置通道使能成功");
+                host.WaitMessage("设置通道使能成功");
                 for (int i = 0; i < 8; i++)
                 {
                     Assert.Equal(0, Bus.Value(Bus.Unit4019, 'h', 0x0100 + i));
                 }
-                Blank(host, "comboBoxChnlEnableChnl0", "comboBoxChnlEnableChnl2");
+                host.Blank("comboBoxChnlEnableChnl0", "comboBoxChnlEnableChnl2");
                 host.Click("buttonGetChannelCfg");
                 host.WaitText("comboBoxChnlEnableChnl0", "通道禁用");
                 host.WaitText("comboBoxChnlEnableChnl2", "通道禁用");
@@ -213,7 +184,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ModuleConfigReadAndWrite()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 host.WaitText("comboBoxModuleCfgCJC", "开启热电偶冷端补偿");
                 host.WaitText("comboBoxModuleCfgAcqFreq", "48ms/通道");
@@ -223,11 +194,11 @@ namespace FlexOneSet.Tests
                 host.Find<ComboBox>("comboBoxModuleCfgAcqFreq").SelectedValue = 13;
                 host.Find<ComboBox>("comboBoxModuleCfgOpenCirDetect").SelectedValue = 0;
                 host.Click("buttonSetModuleCfg");
-                WaitMessage(host, "设置参数配置成功");
+                host.WaitMessage("设置参数配置成功");
                 Assert.Equal(0, Bus.Value(Bus.Unit4019, 'h', 0x0230));
                 Assert.Equal(13, Bus.Value(Bus.Unit4019, 'h', 0x0231));
                 Assert.Equal(0, Bus.Value(Bus.Unit4019, 'h', 0x0232));
-                Blank(host, "comboBoxModuleCfgCJC", "comboBoxModuleCfgAcqFreq", "comboBoxModuleCfgOpenCirDetect");
+                host.Blank("comboBoxModuleCfgCJC", "comboBoxModuleCfgAcqFreq", "comboBoxModuleCfgOpenCirDetect");
                 host.Click("buttonGetModuleCfg");
                 host.WaitText("comboBoxModuleCfgCJC", "关闭热电偶冷端补偿");
                 host.WaitText("comboBoxModuleCfgAcqFreq", "480ms/通道(50/60HZ抑制优于74db)");
@@ -238,11 +209,11 @@ namespace FlexOneSet.Tests
         [Fact]
         public void RefreshAllReadsAgain()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 host.WaitText("textBoxDeviceSerNo", "1069");
                 host.WaitText("textBoxUsartAddress", "4");
-                Blank(host, "textBoxDeviceInfo", "textBoxDeviceSerNo", "textBoxUsartAddress");
+                host.Blank("textBoxDeviceInfo", "textBoxDeviceSerNo", "textBoxUsartAddress");
                 host.Click("buttonRefreshAllParams");
                 host.WaitText("textBoxDeviceInfo", "Flex4019 Ver1.0 1.0");
                 host.WaitText("textBoxDeviceSerNo", "1069");
@@ -253,14 +224,14 @@ namespace FlexOneSet.Tests
         [Fact]
         public void StopEndsCommunication()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 host.WaitText("textBoxDeviceInfo", "Flex4019 Ver1.0 1.0");
                 host.Click("buttonStopComm");
                 Assert.False(host.Panel.IsRunning());
                 Assert.True(host.Find<Button>("buttonStartComm").Enabled);
                 host.Click("buttonGetDeviceInfo");
-                WaitMessage(host, "尚未启动通信");
+                host.WaitMessage("尚未启动通信");
             }
         }
 
@@ -279,15 +250,15 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SetRefusesInvalidNumbers()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4019>.Started(Bus.Unit4019))
             {
                 host.WaitText("textBoxUsartAddress", "4");
                 host.SetText("textBoxCalibValueChnl0", "abc");
                 host.Click("buttonSetCalibedValue");
-                WaitMessage(host, "值错误，请重新输入");
+                host.WaitMessage("值错误，请重新输入");
                 host.SetText("textBoxUsartResponseDelay", "x");
                 host.Click("buttonSetUsart");
-                WaitMessage(host, "输入错误!");
+                host.WaitMessage("输入错误!");
                 PanelHost<UCFlex4019>.Pump(500);
                 Assert.DoesNotContain(host.Messages, m => m.Contains("成功"));
             }

@@ -10,13 +10,6 @@ namespace FlexOneSet.Tests
     {
         private const int Unit = Bus.Unit4029;
 
-        private static PanelHost<UCFlex4029> Started()
-        {
-            var host = new PanelHost<UCFlex4029>();
-            host.Start(Unit);
-            return host;
-        }
-
         private static void WaitValue(PanelHost<UCFlex4029> host, string combo, int expected)
         {
             host.WaitFor(() => Equals(host.Find<ComboBox>(combo).SelectedValue, expected), combo + " = " + expected);
@@ -26,21 +19,13 @@ namespace FlexOneSet.Tests
         private static void PressThenClear(PanelHost<UCFlex4029> host, string button, string shown)
         {
             host.Find<Button>(button).PerformClick();
-            Control control = host.Find<Control>(shown);
-            if (control is ComboBox)
-            {
-                ((ComboBox)control).SelectedIndex = -1;
-            }
-            else
-            {
-                control.Text = "";
-            }
+            host.Blank(shown);
         }
 
         [Fact]
         public void StartAndButtonShowIdentity()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxDeviceInfo", "Flex4029 Ver1.0 1.0");
                 PressThenClear(host, "buttonGetDeviceInfo", "textBoxDeviceInfo");
@@ -51,7 +36,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ModuleInfoIsRead()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxDeviceSerNo", "1234");
                 PressThenClear(host, "buttonGetModInfo", "textBoxDeviceSerNo");
@@ -64,7 +49,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SerialSettingsOfPort0AreReadAtStart()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxUsartActiveOutputInterval", "100");
                 Assert.Equal("6", host.Text("textBoxUsartAddress"));
@@ -78,7 +63,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SerialSettingsOfPort1AreReadAndWritten()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxUsartAddress", "6");
                 host.Find<ComboBox>("comboBoxDevicePort").SelectedIndex = 1;
@@ -100,7 +85,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void DipSwitchAddressIsPolled()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxUsartAddressSwitch", "3");
             }
@@ -110,7 +95,7 @@ namespace FlexOneSet.Tests
         public void MeasuredValuesOfAll16ChannelsArePolled()
         {
             int[] seeded = { 1234, -5678, 65536, 307, 407, 507, 607, 707, 807, 907, 1007, 1107, 1207, 1307, 1407, 1507 };
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.Click("buttonGetMSV");
                 host.WaitText("textBoxMSVChnl15", "1507");
@@ -124,7 +109,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ColdJunctionTemperatureIsPolled()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxColdTemperature", "23.5");
             }
@@ -133,7 +118,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibratedValuesArePolled()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.Click("buttonGetCalibedMSV");
                 host.WaitText("textBoxCalibedMSVChnl15", "-5");
@@ -144,7 +129,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void CalibrationValuesAreReadAndWritten()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxCalibValueChnl15", "-15");
                 Assert.Equal("100", host.Text("textBoxCalibValueChnl0"));
@@ -163,7 +148,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void SensorTypeIsReadAndSetForAllChannels()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 WaitValue(host, "comboBoxSensorTypeChnl15", 16);
                 Assert.Equal(1, host.Find<ComboBox>("comboBoxSensorTypeChnl0").SelectedValue);
@@ -183,7 +168,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void FilterOrderIsReadAndSet()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 WaitValue(host, "comboBoxFilterOrderChnl15", 15);
                 Assert.Equal(0, host.Find<ComboBox>("comboBoxFilterOrderChnl0").SelectedValue);
@@ -202,7 +187,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ChannelEnableIsReadAndSet()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 WaitValue(host, "comboBoxChnlEnableChnl15", 0);
                 Assert.Equal(1, host.Find<ComboBox>("comboBoxChnlEnableChnl14").SelectedValue);
@@ -221,7 +206,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void ModuleConfigIsReadAndSet()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 WaitValue(host, "comboBoxModuleCfgAcqFreq", 5);
                 Assert.Equal(1, host.Find<ComboBox>("comboBoxModuleCfgCJC").SelectedValue);
@@ -244,7 +229,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void RefreshAllRereadsTheDevice()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxDeviceSerNo", "1234");
                 host.WaitText("textBoxCalibValueChnl0", "100");
@@ -258,7 +243,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void StopEndsCommunication()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxDeviceInfo", "Flex4029 Ver1.0 1.0");
                 host.Click("buttonStopComm");
@@ -274,7 +259,7 @@ namespace FlexOneSet.Tests
         [Fact]
         public void InvalidInputIsNotWritten()
         {
-            using (var host = Started())
+            using (var host = PanelHost<UCFlex4029>.Started(Bus.Unit4029))
             {
                 host.WaitText("textBoxCalibValueChnl0", "100");
                 host.WaitText("textBoxUsartAddress", "6");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Com.DrasaRen.FlexOneSet.GUI;
@@ -34,6 +35,14 @@ namespace FlexOneSet.Tests
             Pump(100);
         }
 
+        /// <summary>A hosted panel, started on UNIT.</summary>
+        public static PanelHost<T> Started(int unit)
+        {
+            PanelHost<T> host = new PanelHost<T>();
+            host.Start(unit);
+            return host;
+        }
+
         /// <summary>Hands the panel its settings as FormMain does, and presses 开始通信.</summary>
         public void Start(int unit)
         {
@@ -62,6 +71,39 @@ namespace FlexOneSet.Tests
         {
             Find<Button>(name).PerformClick();
             Pump(10);
+        }
+
+        /// <summary>A user's click on a check box: it toggles and raises Click.</summary>
+        public void ClickCheckBox(string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Find<CheckBox>(name), new object[] { EventArgs.Empty });
+            Pump(10);
+        }
+
+        /// <summary>Empties text boxes and combo boxes, so that only a later read can fill them.</summary>
+        public void Blank(params string[] names)
+        {
+            foreach (string name in names)
+            {
+                ComboBox comboBox = Find<Control>(name) as ComboBox;
+                if (comboBox != null)
+                {
+                    // A bound combo box may fall back to item 0 on the first -1 (known WinForms quirk).
+                    comboBox.SelectedIndex = -1;
+                    comboBox.SelectedIndex = -1;
+                }
+                else
+                {
+                    SetText(name, "");
+                }
+                Assert.Equal("", Text(name));
+            }
+        }
+
+        public void WaitMessage(string text)
+        {
+            WaitFor(() => Messages.Any(m => m.Contains(text)), "message " + text);
         }
 
         /// <summary>Pumps the message loop until the condition holds, else fails.</summary>
