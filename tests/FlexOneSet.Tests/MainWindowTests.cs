@@ -19,6 +19,7 @@ namespace FlexOneSet.Tests
             public readonly FormMain Form = new FormMain();
             private readonly Timer answerer = new Timer();
             public string About;
+            public DialogResult Confirm = DialogResult.OK;
 
             public MainWindow()
             {
@@ -41,7 +42,7 @@ namespace FlexOneSet.Tests
                     .Single(n => n.Text == Bus.Port).Nodes.Cast<TreeNode>().ToArray();
             }
 
-            // OK on every confirmation; the search dialog gets the bus port, addresses 1..7 and a short
+            // Confirm on every confirmation; the search dialog gets the bus port, addresses 1..7 and a short
             // timeout; the about box is read and closed.
             private void Answer(object sender, EventArgs e)
             {
@@ -49,7 +50,7 @@ namespace FlexOneSet.Tests
                 {
                     if (open.GetType().Name.Contains("MessageBox"))
                     {
-                        open.DialogResult = DialogResult.OK;
+                        open.DialogResult = Confirm;
                     }
                     else if (open is FormDeviceSearchParams && open.Visible)
                     {
@@ -71,8 +72,34 @@ namespace FlexOneSet.Tests
                 }
             }
 
+            // Searches, double-clicks the 4011 node and presses 开始通信 until its identity shows.
+            public UserControl Start4011()
+            {
+                TreeNode node = Search().Single(n => n.Text.StartsWith("Flex4011--"));
+                TreeView tree = Find<TreeView>("treeViewDevices");
+                tree.SelectedNode = node;
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+
+                TabPage tab = Find<TabControl>("tabControlDevices").SelectedTab;
+                Assert.Equal("tabPageFlex4011", tab.Name);
+                UserControl panel = (UserControl)tab.Controls[0];
+                Assert.StartsWith("设备地址:2 协议:Modbus-RTU " + Bus.Port, panel.Controls.Find("textBoxCommParams", true)[0].Text);
+
+                ((Button)panel.Controls.Find("buttonStartComm", true)[0]).PerformClick();
+                TextBox identity = (TextBox)panel.Controls.Find("textBoxDeviceInfo", true)[0];
+                DateTime end = DateTime.Now.AddSeconds(8);
+                while (identity.Text != "Flex4011 Ver1.0 1.0" && DateTime.Now < end)
+                {
+                    PanelHost<UCFlex4011>.Pump(20);
+                }
+                Assert.Equal("Flex4011 Ver1.0 1.0", identity.Text);
+                return panel;
+            }
+
             public void Dispose()
             {
+                Confirm = DialogResult.OK;
                 Form.Close();
                 PanelHost<UCFlex4011>.Pump(100);
                 answerer.Stop();
@@ -111,29 +138,27 @@ namespace FlexOneSet.Tests
         {
             using (var main = new MainWindow())
             {
-                TreeNode node = main.Search().Single(n => n.Text.StartsWith("Flex4011--"));
-                TreeView tree = main.Find<TreeView>("treeViewDevices");
-                tree.SelectedNode = node;
-                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
-
-                TabPage tab = main.Find<TabControl>("tabControlDevices").SelectedTab;
-                Assert.Equal("tabPageFlex4011", tab.Name);
-                UserControl panel = (UserControl)tab.Controls[0];
-                Assert.StartsWith("设备地址:2 协议:Modbus-RTU " + Bus.Port, panel.Controls.Find("textBoxCommParams", true)[0].Text);
-
-                ((Button)panel.Controls.Find("buttonStartComm", true)[0]).PerformClick();
-                TextBox identity = (TextBox)panel.Controls.Find("textBoxDeviceInfo", true)[0];
-                DateTime end = DateTime.Now.AddSeconds(8);
-                while (identity.Text != "Flex4011 Ver1.0 1.0" && DateTime.Now < end)
-                {
-                    PanelHost<UCFlex4011>.Pump(20);
-                }
-                Assert.Equal("Flex4011 Ver1.0 1.0", identity.Text);
+                UserControl panel = main.Start4011();
 
                 main.Form.Close();
                 PanelHost<UCFlex4011>.Pump(100);
                 Assert.False(((ICommController)panel).IsRunning());
+            }
+        }
+
+        [Fact]
+        public void CancelWhenClosingKeepsTheWindowAndCommunication()
+        {
+            using (var main = new MainWindow())
+            {
+                UserControl panel = main.Start4011();
+
+                main.Confirm = DialogResult.Cancel;
+                main.Form.Close();
+                PanelHost<UCFlex4011>.Pump(100);
+                Assert.False(main.Form.IsDisposed);
+                Assert.True(main.Form.Visible);
+                Assert.True(((ICommController)panel).IsRunning());
             }
         }
     }

@@ -578,6 +578,10 @@ namespace Com.DrasaRen.FlexOneSet.GUI
                 //停止各个设备的监控线程
                 this.StopComm();
             }
+            else
+            {
+                e.Cancel = true;
+            }
         }
 
         private void toolStripButtonExit_Click(object sender, EventArgs e)
