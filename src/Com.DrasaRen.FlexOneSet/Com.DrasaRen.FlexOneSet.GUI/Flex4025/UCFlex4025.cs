@@ -23,6 +23,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
             {
                 data = new DataUnion();
+                if (arrayComboBoxSensorType[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 data.USHORT16_0 = (UInt16)(int)arrayComboBoxSensorType[i].SelectedValue;
                 commRequest.data.Add(data);
             }
@@ -70,6 +75,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 data = new DataUnion();
+                if (arrayComboBoxFilterOrder[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 data.USHORT16_0 = (UInt16)(int)arrayComboBoxFilterOrder[i].SelectedValue;
                 commRequest.data.Add(data);
             }
@@ -372,7 +382,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             /* 检查sensortype */
             for (int i = 0; i < Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
             {
-                if ((int)arrayComboBoxSensorType[i].SelectedValue != Flex4025DataModel.SENSORTYPE_PT100_3851)
+                if (arrayComboBoxSensorType[i].SelectedValue == null || (int)arrayComboBoxSensorType[i].SelectedValue != Flex4025DataModel.SENSORTYPE_PT100_3851)
                 {
                     MessageBox.Show(string.Format("通道{0}的传感器类型不正确，请设置为：PT100_3851", i));
                     return false;
@@ -535,7 +545,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             /* 检查sensortype */
             for (int i = 0; i < Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
             {
-                if ((int)arrayComboBoxSensorType[i].SelectedValue != Flex4025DataModel.SENSORTYPE_PT1000_3851)
+                if (arrayComboBoxSensorType[i].SelectedValue == null || (int)arrayComboBoxSensorType[i].SelectedValue != Flex4025DataModel.SENSORTYPE_PT1000_3851)
                 {
                     MessageBox.Show(string.Format("通道{0}的传感器类型不正确，请设置为：PT1000_3851", i));
                     return false;
@@ -726,6 +736,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
 
         private void buttonSetCalibFromMemory_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                MessageBox.Show("尚未启动通信");
+                return;
+            }
             SetMsv100MvLow();
             SetMsv100MvHigh();
             SetMsv1000MvLow();
@@ -794,6 +809,12 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
                     reader.ReadRow(row2);
                     reader.ReadRow(row3);
                     reader.ReadRow(row4);
+                    int n = Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT;
+                    if (row1.Count < n || row2.Count < n || row3.Count < n || row4.Count < n)
+                    {
+                        MessageBox.Show("文件格式错误");
+                        return;
+                    }
                     for (int i = 0; i < Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
                     {
                         arrayTextBoxCalib100MvLow[i].Text = row1[i];
@@ -807,6 +828,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         }
         private void buttonSetCalibFromFile_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                MessageBox.Show("尚未启动通信");
+                return;
+            }
             SetMsv100MvLow();
             SetMsv100MvHigh();
             SetMsv1000MvLow();
