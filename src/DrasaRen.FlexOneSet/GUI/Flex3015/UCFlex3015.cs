@@ -140,6 +140,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             d = new DataUnion();
             d.USHORT16_0 = value;
             data.Add(d);
+            if (comboBoxUsartBaudrate.SelectedValue == null || comboBoxUsartProtocol.SelectedValue == null || comboBoxUsartParity.SelectedValue == null || comboBoxUsartDataBits.SelectedValue == null || comboBoxUsartStopBits.SelectedValue == null)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
             value = (UInt16)(int)comboBoxUsartBaudrate.SelectedValue;
             d = new DataUnion();
             d.USHORT16_0 = value;
@@ -224,16 +229,24 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             IList<DataUnion> data = request.data;
             UInt16 year,month,day,hour,minute,serNO;
             string dateStr = textBoxDeviceManuDate.Text.Trim();
-            String[] date = dateStr.Split(new char[1] { '-' });
-            year = UInt16.Parse(date[0]);
-            month = UInt16.Parse(date[1]);
-            day = UInt16.Parse(date[2]);
+            try
+            {
+                String[] date = dateStr.Split(new char[1] { '-' });
+                year = UInt16.Parse(date[0]);
+                month = UInt16.Parse(date[1]);
+                day = UInt16.Parse(date[2]);
 
-            String timeStr = textBoxDeviceManuTime.Text.Trim();
-            String[] time = timeStr.Split(new char[1] { ':' });
-            hour = UInt16.Parse(time[0]);
-            minute = UInt16.Parse(time[1]);
-            serNO = UInt16.Parse(textBoxDeviceSerNo.Text.Trim());
+                String timeStr = textBoxDeviceManuTime.Text.Trim();
+                String[] time = timeStr.Split(new char[1] { ':' });
+                hour = UInt16.Parse(time[0]);
+                minute = UInt16.Parse(time[1]);
+                serNO = UInt16.Parse(textBoxDeviceSerNo.Text.Trim());
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
 
 
             DataUnion d;
@@ -331,6 +344,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
             {
                 d = new DataUnion();
+                if (arrayComboBoxSensorType[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 d.USHORT16_0 = (UInt16)(int)arrayComboBoxSensorType[i].SelectedValue;
                 request.data.Add(d);
             }
@@ -373,6 +391,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 d = new DataUnion();
+                if (arrayComboBoxFilterOrder[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 d.USHORT16_0 = (UInt16)(int)arrayComboBoxFilterOrder[i].SelectedValue;
                 request.data.Add(d);
             }
@@ -612,7 +635,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         {
             for (int i = 0; i < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
             {
-                if ((Int32)arrayComboBoxSensorType[i].SelectedValue != Flex3015DataModel.SENSORTYPE_NTC_10K_3600)
+                if (arrayComboBoxSensorType[i].SelectedValue == null || (Int32)arrayComboBoxSensorType[i].SelectedValue != Flex3015DataModel.SENSORTYPE_NTC_10K_3600)
                 {
                     MessageBox.Show(String.Format("通道{0}的传感器类型不正确，请设置为：PT100_3851", i));
                     return false;
@@ -752,7 +775,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         {
             for (int i = 0; i < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
             {
-                if ((Int32)arrayComboBoxSensorType[i].SelectedValue != Flex3015DataModel.SENSORTYPE_NTC_10K_3600)
+                if (arrayComboBoxSensorType[i].SelectedValue == null || (Int32)arrayComboBoxSensorType[i].SelectedValue != Flex3015DataModel.SENSORTYPE_NTC_10K_3600)
                 {
                     MessageBox.Show(String.Format("通道{0}的传感器类型不正确，请设置为：PT1000_3851", i));
                     return false;
