@@ -2637,6 +2637,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
             du.USHORT16_0 = iValue;
             paramValue.Add(du);
 
+            if (comboBoxUsartBaudrate.SelectedValue == null || comboBoxUsartProtocol.SelectedValue == null || comboBoxUsartParity.SelectedValue == null || comboBoxUsartDataBits.SelectedValue == null || comboBoxUsartStopBits.SelectedValue == null)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
             iValue = (ushort)(int)comboBoxUsartBaudrate.SelectedValue;
             du = new DataUnion();
             du.USHORT16_0 = iValue;
@@ -2730,20 +2735,29 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
             IList<DataUnion> paramValue = onceCommSend.data;
           
             ushort iDate,iMon,iDay;
-            string strDateTime = textBoxDeviceManuDate.Text.Trim();
-            string[] arrayStrDate = strDateTime.Split(new char[]{'-'});
-            
-            iDate = ushort.Parse(arrayStrDate[0]);
-            iMon= ushort.Parse(arrayStrDate[1]);
-            iDay = ushort.Parse(arrayStrDate[2]);
-
             ushort iHour, iMinute;
-            strDateTime = textBoxDeviceManuTime.Text.Trim();
-            string[] arrayStrTime = strDateTime.Split(new char[]{':'});
-            iHour =ushort.Parse(arrayStrTime[0]);
-            iMinute= ushort.Parse(arrayStrTime[1]);
+            ushort iSerNo;
+            try
+            {
+                string strDateTime = textBoxDeviceManuDate.Text.Trim();
+                string[] arrayStrDate = strDateTime.Split(new char[]{'-'});
 
-            ushort iSerNo = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+                iDate = ushort.Parse(arrayStrDate[0]);
+                iMon= ushort.Parse(arrayStrDate[1]);
+                iDay = ushort.Parse(arrayStrDate[2]);
+
+                strDateTime = textBoxDeviceManuTime.Text.Trim();
+                string[] arrayStrTime = strDateTime.Split(new char[]{':'});
+                iHour =ushort.Parse(arrayStrTime[0]);
+                iMinute= ushort.Parse(arrayStrTime[1]);
+
+                iSerNo = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
 
 
             DataUnion du = new DataUnion();
@@ -2847,6 +2861,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
            for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
             {
                 du = new DataUnion();
+                if (arrayComboBoxSensorType[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 du.USHORT16_0 = (ushort)(int)arrayComboBoxSensorType[i].SelectedValue;
                 onceCommSend.data.Add(du);
             }
@@ -2885,6 +2904,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 du = new DataUnion();
+                if (arrayComboBoxFilterOrder[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 du.USHORT16_0 = (ushort)(int)arrayComboBoxFilterOrder[i].SelectedValue;
                 onceCommSend.data.Add(du);
             }
@@ -3142,7 +3166,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
         {
             for (int i = 0; i < Flex4015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
             {
-                if ((int)arrayComboBoxSensorType[i].SelectedValue != Flex4015DataModel.SENSORTYPE_PT100_3851)
+                if (arrayComboBoxSensorType[i].SelectedValue == null || (int)arrayComboBoxSensorType[i].SelectedValue != Flex4015DataModel.SENSORTYPE_PT100_3851)
                 {
                     MessageBox.Show(string.Format("通道{0}的传感器类型不正确，请设置为：PT100_3851", i));
                     return false;
@@ -3286,7 +3310,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
         {
             for (int i = 0; i < Flex4015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
             {
-                if ((int)arrayComboBoxSensorType[i].SelectedValue != Flex4015DataModel.SENSORTYPE_PT1000_3851)
+                if (arrayComboBoxSensorType[i].SelectedValue == null || (int)arrayComboBoxSensorType[i].SelectedValue != Flex4015DataModel.SENSORTYPE_PT1000_3851)
                 {
                     MessageBox.Show(string.Format("通道{0}的传感器类型不正确，请设置为：PT1000_3851", i));
                     return false;
@@ -3457,6 +3481,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
 
         private void buttonSetCalibFromMemory_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                MessageBox.Show("尚未启动通信");
+                return;
+            }
             SetMsv100MvLow();
             SetMsv100MvHigh();
             SetMsv1000MvLow();
@@ -3523,6 +3552,12 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
                     reader.ReadRow(rowcalib100MvHigh);
                     reader.ReadRow(rowcalib1000MvLow);
                     reader.ReadRow(rowcalib1000MvHigh);
+                    int n = Flex4015DataModel.CHANNEL_TOTALNUM_SNRINPUT;
+                    if (rowcalib100MvLow.Count < n || rowcalib100MvHigh.Count < n || rowcalib1000MvLow.Count < n || rowcalib1000MvHigh.Count < n)
+                    {
+                        MessageBox.Show("文件格式错误");
+                        return;
+                    }
                     for (int i = 0; i < Flex4015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
                     {
                         arrayTextBoxCalib100MvLow[i].Text=rowcalib100MvLow[i];
@@ -3536,6 +3571,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
 
         private void buttonSetCalibFromFile_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                MessageBox.Show("尚未启动通信");
+                return;
+            }
               SetMsv100MvLow();
             SetMsv100MvHigh();
             SetMsv1000MvLow();
