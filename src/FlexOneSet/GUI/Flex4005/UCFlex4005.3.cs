@@ -137,6 +137,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             d = new DataUnion();
             d.USHORT16_0 = value;
             data.Add(d);
+            if (comboBoxUsartBaudrate.SelectedValue == null || comboBoxUsartProtocol.SelectedValue == null || comboBoxUsartParity.SelectedValue == null || comboBoxUsartDataBits.SelectedValue == null || comboBoxUsartStopBits.SelectedValue == null)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
             value = (UInt16)(int)comboBoxUsartBaudrate.SelectedValue;
             d = new DataUnion();
             d.USHORT16_0 = value;
@@ -222,15 +227,22 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             UInt16 year,month,day,hour,minute,serNO;
             string dateStr = textBoxDeviceManuDate.Text.Trim();
             String[] date = dateStr.Split(new char[1] { '-' });
-            year = UInt16.Parse(date[0]);
-            month = UInt16.Parse(date[1]);
-            day = UInt16.Parse(date[2]);
-
             String timeStr = textBoxDeviceManuTime.Text.Trim();
             String[] time = timeStr.Split(new char[1] { ':' });
-            hour = UInt16.Parse(time[0]);
-            minute = UInt16.Parse(time[1]);
-            serNO = UInt16.Parse(textBoxDeviceSerNo.Text.Trim());
+            try
+            {
+                year = UInt16.Parse(date[0]);
+                month = UInt16.Parse(date[1]);
+                day = UInt16.Parse(date[2]);
+                hour = UInt16.Parse(time[0]);
+                minute = UInt16.Parse(time[1]);
+                serNO = UInt16.Parse(textBoxDeviceSerNo.Text.Trim());
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
 
 
             DataUnion d;
@@ -306,6 +318,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
             {
                 d = new DataUnion();
+                if (arrayComboBoxSensorType[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 d.USHORT16_0 = (UInt16)(int)arrayComboBoxSensorType[i].SelectedValue;
                 request.data.Add(d);
             }
@@ -348,6 +365,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 d = new DataUnion();
+                if (arrayComboBoxFilterOrder[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 d.USHORT16_0 = (UInt16)(int)arrayComboBoxFilterOrder[i].SelectedValue;
                 request.data.Add(d);
             }
@@ -595,7 +617,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         {
             for (int i = 0; i < Flex4005DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
             {
-                if ((Int32)arrayComboBoxSensorType[i].SelectedValue != Flex4005DataModel.SENSORTYPE_PT100_3851)
+                if (arrayComboBoxSensorType[i].SelectedValue == null || (Int32)arrayComboBoxSensorType[i].SelectedValue != Flex4005DataModel.SENSORTYPE_PT100_3851)
                 {
                     MessageBox.Show(String.Format("通道{0}的传感器类型不正确，请设置为：PT100_3851", i));
                     return false;
@@ -735,7 +757,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         {
             for (int i = 0; i < Flex4005DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
             {
-                if ((Int32)arrayComboBoxSensorType[i].SelectedValue != Flex4005DataModel.SENSORTYPE_PT1000_3851)
+                if (arrayComboBoxSensorType[i].SelectedValue == null || (Int32)arrayComboBoxSensorType[i].SelectedValue != Flex4005DataModel.SENSORTYPE_PT1000_3851)
                 {
                     MessageBox.Show(String.Format("通道{0}的传感器类型不正确，请设置为：PT1000_3851", i));
                     return false;
