@@ -923,6 +923,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
             dataUnion.USHORT16_0 = value;
             dataList.Add(dataUnion);
 
+            if (comboBoxUsartBaudrate.SelectedValue == null || comboBoxUsartProtocol.SelectedValue == null || comboBoxUsartParity.SelectedValue == null || comboBoxUsartDataBits.SelectedValue == null || comboBoxUsartStopBits.SelectedValue == null)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
             value = (ushort)(int)comboBoxUsartBaudrate.SelectedValue;
             dataUnion = new DataUnion();
             dataUnion.USHORT16_0 = value;
@@ -1012,16 +1017,24 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
             request.command = (int)ENUM_COMMAND_Flex4011.SET_MODINFO;
             IList<DataUnion> dataList = request.data;
             ushort productYear, productMonth, productDay, productHour, productMinute, productNo;
-            String strDate = textBoxDeviceManuDate.Text.Trim();
-            String[] sArray = strDate.Split(new char[] { '-' });
-            productYear = ushort.Parse(sArray[0]);
-            productMonth = ushort.Parse(sArray[1]);
-            productDay = ushort.Parse(sArray[2]);
-            String strTime = textBoxDeviceManuTime.Text.Trim();
-            sArray = strTime.Split(new char[] { ':' });
-            productHour = ushort.Parse(sArray[0]);
-            productMinute = ushort.Parse(sArray[1]);
-            productNo = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+            try
+            {
+                String strDate = textBoxDeviceManuDate.Text.Trim();
+                String[] sArray = strDate.Split(new char[] { '-' });
+                productYear = ushort.Parse(sArray[0]);
+                productMonth = ushort.Parse(sArray[1]);
+                productDay = ushort.Parse(sArray[2]);
+                String strTime = textBoxDeviceManuTime.Text.Trim();
+                sArray = strTime.Split(new char[] { ':' });
+                productHour = ushort.Parse(sArray[0]);
+                productMinute = ushort.Parse(sArray[1]);
+                productNo = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
 
             DataUnion dataUnion = new DataUnion();
             dataUnion.USHORT16_0 = (productYear);
@@ -1134,6 +1147,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
             {
                 dataUnion = new DataUnion();
+                if (arrayComboBoxSensorType[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 dataUnion.USHORT16_0 = (ushort)(int)arrayComboBoxSensorType[i].SelectedValue;
                 request.data.Add(dataUnion);
             }
@@ -1181,6 +1199,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 dataUnion = new DataUnion();
+                if (arrayComboBoxFilterOrder[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 dataUnion.USHORT16_0 = (ushort)(int)arrayComboBoxFilterOrder[i].SelectedValue;
                 request.data.Add(dataUnion);
             }
@@ -1442,6 +1465,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 dataUnion = new DataUnion();
+                if (arrayComboBoxChnlEnable[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 dataUnion.USHORT16_0 = (ushort)(int)arrayComboBoxChnlEnable[i].SelectedValue;
                 request.data.Add(dataUnion);
             }
@@ -1567,6 +1595,10 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
 
         private void comboBoxCalibRange_DropDownClosed(object sender, EventArgs e)
         {
+            if (comboBoxCalibRange.SelectedValue == null)
+            {
+                return;
+            }
             SetCalibRange();
         }
 
@@ -1591,6 +1623,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
 
         private void buttonSetCalibLo_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                System.Windows.Forms.MessageBox.Show("尚未启动通信");
+                return;
+            }
             int value = 0;
             String stringValue;
             try
@@ -1618,6 +1655,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
 
         private void buttonSetCalibHi_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                System.Windows.Forms.MessageBox.Show("尚未启动通信");
+                return;
+            }
             int value = 0;
             String stringValue;
             try
