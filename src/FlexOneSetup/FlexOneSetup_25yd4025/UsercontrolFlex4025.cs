@@ -586,6 +586,10 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025 {
                 MessageBox.Show("输入错误!");
                 return;
             }
+            if (comboBoxUsartBaudrate.SelectedValue == null || comboBoxUsartProtocol.SelectedValue == null || comboBoxUsartParity.SelectedValue == null || comboBoxUsartDataBits.SelectedValue == null || comboBoxUsartStopBits.SelectedValue == null) {
+                MessageBox.Show("输入错误!");
+                return;
+            }
             // 波特率
             {
                 UInt16 d = (UInt16)((int)comboBoxUsartBaudrate.SelectedValue);
@@ -678,18 +682,23 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025 {
 
             UInt16 year, month, day, hour, minute;
             UInt16 serNo;
-            string dateStr = textBoxDeviceManuDate.Text.Trim();
-            string[] itemStr = dateStr.Split('-');
-            year = UInt16.Parse(itemStr[0]);
-            month = UInt16.Parse(itemStr[1]);
-            day = UInt16.Parse(itemStr[2]);
-            //
-            string timeStr = textBoxDeviceManuTime.Text.Trim();
-            itemStr = timeStr.Split(':');
-            hour = UInt16.Parse(itemStr[0]);
-            minute = UInt16.Parse(itemStr[1]);
+            try {
+                string dateStr = textBoxDeviceManuDate.Text.Trim();
+                string[] itemStr = dateStr.Split('-');
+                year = UInt16.Parse(itemStr[0]);
+                month = UInt16.Parse(itemStr[1]);
+                day = UInt16.Parse(itemStr[2]);
+                //
+                string timeStr = textBoxDeviceManuTime.Text.Trim();
+                itemStr = timeStr.Split(':');
+                hour = UInt16.Parse(itemStr[0]);
+                minute = UInt16.Parse(itemStr[1]);
 
-            serNo = UInt16.Parse(textBoxDeviceSerNo.Text.Trim());
+                serNo = UInt16.Parse(textBoxDeviceSerNo.Text.Trim());
+            } catch (Exception ex) {
+                MessageBox.Show("输入错误!");
+                return;
+            }
             {
                 DataUnion du = new DataUnion();
                 du.USHORT16_0 = year;
