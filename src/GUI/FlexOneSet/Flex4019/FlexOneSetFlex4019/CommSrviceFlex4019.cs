@@ -133,10 +133,16 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             int measurevalue_WriteTimeout = master.Transport.WriteTimeout;
                             int measurevalue_ReadTimeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 100; master.Transport.ReadTimeout = 100;
-                            ushortArray = master.ReadInputRegisters((byte)deviceCommParams.modbusAddress,
-                                Flex4019DataModel.MBR_D_MEASUREVALUE_CHNL0, (ushort)(Flex4019DataModel.CHANNEL_TOTALNUM_SNRINPUT * 2));
-                            master.Transport.WriteTimeout = measurevalue_WriteTimeout;
-                            master.Transport.ReadTimeout = measurevalue_ReadTimeout;
+                            try
+                            {
+                                ushortArray = master.ReadInputRegisters((byte)deviceCommParams.modbusAddress,
+                                    Flex4019DataModel.MBR_D_MEASUREVALUE_CHNL0, (ushort)(Flex4019DataModel.CHANNEL_TOTALNUM_SNRINPUT * 2));
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = measurevalue_WriteTimeout;
+                                master.Transport.ReadTimeout = measurevalue_ReadTimeout;
+                            }
                             DataUnion measueValueDataUnion = new DataUnion();
                             for (int i = 0; i < Flex4019DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
                             {
@@ -154,10 +160,16 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             int calibvalue_WriteTimeout = master.Transport.WriteTimeout;
                             int calibvalue_ReadTimeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 100; master.Transport.ReadTimeout = 100;
-                            ushortArray = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
-                                Flex4019DataModel.MBR_ENGCALIB_CHN0, Flex4019DataModel.CHANNEL_TOTALNUM_SNRINPUT);
-                            master.Transport.WriteTimeout = calibvalue_WriteTimeout;
-                            master.Transport.ReadTimeout = calibvalue_ReadTimeout;
+                            try
+                            {
+                                ushortArray = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
+                                    Flex4019DataModel.MBR_ENGCALIB_CHN0, Flex4019DataModel.CHANNEL_TOTALNUM_SNRINPUT);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = calibvalue_WriteTimeout;
+                                master.Transport.ReadTimeout = calibvalue_ReadTimeout;
+                            }
                             DataUnion calibvalueDataUnion = new DataUnion();
                             for (int i = 0; i < Flex4019DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
                             {
@@ -327,9 +339,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             int settingWriteTimeout = master.Transport.WriteTimeout;
                             int settingReadTimeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 100; master.Transport.ReadTimeout = 100;
-                            master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, modinfostartReference, modinfoArray);
-                            master.Transport.WriteTimeout = settingWriteTimeout;
-                            master.Transport.ReadTimeout = settingReadTimeout;
+                            try
+                            {
+                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, modinfostartReference, modinfoArray);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = settingWriteTimeout;
+                                master.Transport.ReadTimeout = settingReadTimeout;
+                            }
                             commResponse.errorText = "设置成功";
                             commResponse.errorCode = 0;
                             OnMessageSend(this, new MessageEventArgs(commResponse));
@@ -386,9 +404,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             int commusartsettingWriteTimeout = master.Transport.WriteTimeout;
                             int commusartsettingReadTimeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 100; master.Transport.ReadTimeout = 100;
-                            master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, commusartstartReference, usartArray);
-                            master.Transport.WriteTimeout = commusartsettingWriteTimeout;
-                            master.Transport.ReadTimeout = commusartsettingReadTimeout;
+                            try
+                            {
+                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, commusartstartReference, usartArray);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = commusartsettingWriteTimeout;
+                                master.Transport.ReadTimeout = commusartsettingReadTimeout;
+                            }
                             commResponse.errorText = "设置成功";
                             commResponse.errorCode = 0;
                             OnMessageSend(this, new MessageEventArgs(commResponse));
@@ -443,9 +467,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             int commsettingmodulecfgWriteTimeout = master.Transport.WriteTimeout;
                             int commsettingmodulecfgReadTimeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 100; master.Transport.ReadTimeout = 100;
-                            master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, Flex4019DataModel.MBR_MODULECFG_CJCENABLE, commmodulecfgsettingArray);
-                            master.Transport.WriteTimeout = commsettingmodulecfgWriteTimeout;
-                            master.Transport.ReadTimeout = commsettingmodulecfgReadTimeout;
+                            try
+                            {
+                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, Flex4019DataModel.MBR_MODULECFG_CJCENABLE, commmodulecfgsettingArray);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = commsettingmodulecfgWriteTimeout;
+                                master.Transport.ReadTimeout = commsettingmodulecfgReadTimeout;
+                            }
                             commResponse.errorText = "设置成功";
                             commResponse.errorCode = 0;
                             OnMessageSend(this, new MessageEventArgs(commResponse));
@@ -455,10 +485,16 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             int sensorTypeWriteTimeout = master.Transport.WriteTimeout;
                             int sensorTypeReadTimeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 100; master.Transport.ReadTimeout = 100;
-                            ushortArray = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
-                                Flex4019DataModel.MBR_SENSORTYPE_CHN0, 1);
-                            master.Transport.WriteTimeout = sensorTypeWriteTimeout;
-                            master.Transport.ReadTimeout = sensorTypeReadTimeout;
+                            try
+                            {
+                                ushortArray = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
+                                    Flex4019DataModel.MBR_SENSORTYPE_CHN0, 1);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = sensorTypeWriteTimeout;
+                                master.Transport.ReadTimeout = sensorTypeReadTimeout;
+                            }
                             DataUnion sensortypeDataUnion = new DataUnion();
                             for (int i = 0; i < 1; i++)
                             {
@@ -490,10 +526,16 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             int calibrationParameterWriteTimeout = master.Transport.WriteTimeout;
                             int calibrationParameterReadTimeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 100; master.Transport.ReadTimeout = 100;
-                            ushortArray = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
-                                Flex4019DataModel.MBR_D_CHANNELCALIB_G1_LO, Flex4019DataModel.MBR_D_CHANNELCALIB_NUM);
-                            master.Transport.WriteTimeout = calibrationParameterWriteTimeout;
-                            master.Transport.ReadTimeout = calibrationParameterReadTimeout;
+                            try
+                            {
+                                ushortArray = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
+                                    Flex4019DataModel.MBR_D_CHANNELCALIB_G1_LO, Flex4019DataModel.MBR_D_CHANNELCALIB_NUM);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = calibrationParameterWriteTimeout;
+                                master.Transport.ReadTimeout = calibrationParameterReadTimeout;
+                            }
                             DataUnion calibrationParameterDataUnion = new DataUnion();
                             for (int i = 0; i < Flex4019DataModel.MBR_D_CHANNELCALIB_NUM / 2; i++)
                             {
