@@ -925,6 +925,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
             dataUnion.USHORT16_0 = value;
             dataList.Add(dataUnion);
 
+            if (comboBoxUsartBaudrate.SelectedValue == null || comboBoxUsartProtocol.SelectedValue == null || comboBoxUsartParity.SelectedValue == null || comboBoxUsartDataBits.SelectedValue == null || comboBoxUsartStopBits.SelectedValue == null)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
             value = (ushort)(int)comboBoxUsartBaudrate.SelectedValue;
             dataUnion = new DataUnion();
             dataUnion.USHORT16_0 = value;
@@ -1014,16 +1019,24 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
             request.command = (int)ENUM_COMMAND_Flex4019.SET_MODINFO;
             IList<DataUnion> dataList = request.data;
             ushort productYear, productMonth, productDay, productHour, productMinute, productNo;
-            String strDate = textBoxDeviceManuDate.Text.Trim();
-            String[] sArray = strDate.Split(new char[] { '-' });
-            productYear = ushort.Parse(sArray[0]);
-            productMonth = ushort.Parse(sArray[1]);
-            productDay = ushort.Parse(sArray[2]);
-            String strTime = textBoxDeviceManuTime.Text.Trim();
-            sArray = strTime.Split(new char[] { ':' });
-            productHour = ushort.Parse(sArray[0]);
-            productMinute = ushort.Parse(sArray[1]);
-            productNo = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+            try
+            {
+                String strDate = textBoxDeviceManuDate.Text.Trim();
+                String[] sArray = strDate.Split(new char[] { '-' });
+                productYear = ushort.Parse(sArray[0]);
+                productMonth = ushort.Parse(sArray[1]);
+                productDay = ushort.Parse(sArray[2]);
+                String strTime = textBoxDeviceManuTime.Text.Trim();
+                sArray = strTime.Split(new char[] { ':' });
+                productHour = ushort.Parse(sArray[0]);
+                productMinute = ushort.Parse(sArray[1]);
+                productNo = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
 
             DataUnion dataUnion = new DataUnion();
             dataUnion.USHORT16_0 = (productYear);
@@ -1136,6 +1149,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
             {
                 dataUnion = new DataUnion();
+                if (arrayComboBoxSensorType[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 dataUnion.USHORT16_0 = (ushort)(int)arrayComboBoxSensorType[i].SelectedValue;
                 request.data.Add(dataUnion);
             }
@@ -1183,6 +1201,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 dataUnion = new DataUnion();
+                if (arrayComboBoxFilterOrder[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 dataUnion.USHORT16_0 = (ushort)(int)arrayComboBoxFilterOrder[i].SelectedValue;
                 request.data.Add(dataUnion);
             }
@@ -1444,6 +1467,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 dataUnion = new DataUnion();
+                if (arrayComboBoxChnlEnable[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 dataUnion.USHORT16_0 = (ushort)(int)arrayComboBoxChnlEnable[i].SelectedValue;
                 request.data.Add(dataUnion);
             }
@@ -1569,6 +1597,10 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
 
         private void comboBoxCalibRange_DropDownClosed(object sender, EventArgs e)
         {
+            if (comboBoxCalibRange.SelectedValue == null)
+            {
+                return;
+            }
             SetCalibRange();
         }
 
@@ -1593,6 +1625,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
 
         private void buttonSetCalibLo_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                System.Windows.Forms.MessageBox.Show("尚未启动通信");
+                return;
+            }
             int value = 0;
             String stringValue;
             try
@@ -1620,6 +1657,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
 
         private void buttonSetCalibHi_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                System.Windows.Forms.MessageBox.Show("尚未启动通信");
+                return;
+            }
             int value = 0;
             String stringValue;
             try
