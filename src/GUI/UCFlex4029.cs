@@ -733,6 +733,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             dataItem.USHORT16_0 = (ushort)commAddress;
             argList.Add(dataItem);
 
+            if (comboBoxUsartBaudrate.SelectedValue == null || comboBoxUsartProtocol.SelectedValue == null || comboBoxUsartParity.SelectedValue == null || comboBoxUsartDataBits.SelectedValue == null || comboBoxUsartStopBits.SelectedValue == null)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
             // 波特率
             commAddress = (ushort)(int)comboBoxUsartBaudrate.SelectedValue;
             dataItem = new DataUnion();
@@ -827,28 +832,36 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
 
             commRequest.command = (int)ENUM_COMMAND_Flex4029.SET_MODINFO;
             IList<DataUnion> argList = commRequest.data;
-            String str = textBoxDeviceManuDate.Text.Trim();
-            String[] parm1 = str.Split('-');
-            ushort parm1_0 = ushort.Parse(parm1[0]);
-            ushort parm1_1 = ushort.Parse(parm1[1]);
-            ushort parm1_2 = ushort.Parse(parm1[2]);
-            str = textBoxDeviceManuTime.Text.Trim();
-            String[] parm2 = str.Split(':');
-            ushort parm2_0 = ushort.Parse(parm2[0]);
-            ushort parm2_1 = ushort.Parse(parm2[1]);
-            ushort parm3_0 = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
-            DataUnion dataItem = new DataUnion();
-            dataItem.USHORT16_0 = parm1_0;
-            argList.Add(dataItem);
-            dataItem = new DataUnion();
-            dataItem.USHORT16_0 = (ushort)(parm1_1 * 256 + parm1_2);
-            argList.Add(dataItem);
-            dataItem = new DataUnion();
-            dataItem.USHORT16_0 = (ushort)(parm2_0 * 256 + parm2_1);
-            argList.Add(dataItem);
-            dataItem = new DataUnion();
-            dataItem.USHORT16_0 = parm3_0;
-            argList.Add(dataItem);
+            try
+            {
+                String str = textBoxDeviceManuDate.Text.Trim();
+                String[] parm1 = str.Split('-');
+                ushort parm1_0 = ushort.Parse(parm1[0]);
+                ushort parm1_1 = ushort.Parse(parm1[1]);
+                ushort parm1_2 = ushort.Parse(parm1[2]);
+                str = textBoxDeviceManuTime.Text.Trim();
+                String[] parm2 = str.Split(':');
+                ushort parm2_0 = ushort.Parse(parm2[0]);
+                ushort parm2_1 = ushort.Parse(parm2[1]);
+                ushort parm3_0 = ushort.Parse(textBoxDeviceSerNo.Text.Trim());
+                DataUnion dataItem = new DataUnion();
+                dataItem.USHORT16_0 = parm1_0;
+                argList.Add(dataItem);
+                dataItem = new DataUnion();
+                dataItem.USHORT16_0 = (ushort)(parm1_1 * 256 + parm1_2);
+                argList.Add(dataItem);
+                dataItem = new DataUnion();
+                dataItem.USHORT16_0 = (ushort)(parm2_0 * 256 + parm2_1);
+                argList.Add(dataItem);
+                dataItem = new DataUnion();
+                dataItem.USHORT16_0 = parm3_0;
+                argList.Add(dataItem);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("输入错误!");
+                return;
+            }
 
             commService.AddUserRequest(commRequest);
         }
