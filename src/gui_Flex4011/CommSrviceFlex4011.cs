@@ -373,10 +373,16 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                             var originalReadTimeout4 = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 1000;
                             master.Transport.ReadTimeout = 1000;
-                            master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, startModInfoRefrence, modInfo);
-                            //恢复成默认的延时
-                            master.Transport.WriteTimeout = originalWriteTimeout4;
-                            master.Transport.ReadTimeout = originalReadTimeout4;
+                            try
+                            {
+                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, startModInfoRefrence, modInfo);
+                            }
+                            finally
+                            {
+                                //恢复成默认的延时
+                                master.Transport.WriteTimeout = originalWriteTimeout4;
+                                master.Transport.ReadTimeout = originalReadTimeout4;
+                            }
 
                             response1.errorText = "设置成功";
                             response1.errorCode = 0;
@@ -439,9 +445,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                             var originalReadTimeout2 = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 1000;
                             master.Transport.ReadTimeout = 1000;
-                            master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, UsartStartReference, UsartData);
-                            master.Transport.WriteTimeout = originalWriteTimeout2;
-                            master.Transport.ReadTimeout = originalReadTimeout2;
+                            try
+                            {
+                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, UsartStartReference, UsartData);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = originalWriteTimeout2;
+                                master.Transport.ReadTimeout = originalReadTimeout2;
+                            }
                             response1.errorText = "设置成功";
                             response1.errorCode = 0;
                             OnMessageSend(this, new MessageEventArgs(response1));
@@ -482,10 +494,16 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                             //为了快速读取，将通讯写入超时单独修改，和将读取超时单独修改
                             master.Transport.WriteTimeout = 100;
                             master.Transport.ReadTimeout = 100;
-                            response = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, (ushort)(Flex4011DataModel.MBR_SENSORTYPE_CHN0),
-                                (ushort)1);
-                            master.Transport.WriteTimeout = originalWriteTimeout;
-                            master.Transport.ReadTimeout = originalReadTimeout;
+                            try
+                            {
+                                response = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, (ushort)(Flex4011DataModel.MBR_SENSORTYPE_CHN0),
+                                    (ushort)1);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = originalWriteTimeout;
+                                master.Transport.ReadTimeout = originalReadTimeout;
+                            }
 
                             var calibRange = new DataUnion();
                             for (int i = 0; i < 1; i++)
@@ -547,11 +565,17 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                             var originalReadTimeout1 = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 1000;
                             master.Transport.ReadTimeout = 1000;
-                            master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, (ushort)(Flex4011DataModel.MBR_MODULECFG_CJCENABLE),
-                                moduleInfoSetBuf);
-                            //恢复成默认的延时
-                            master.Transport.WriteTimeout = originalWriteTimeout1;
-                            master.Transport.ReadTimeout = originalReadTimeout1;
+                            try
+                            {
+                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, (ushort)(Flex4011DataModel.MBR_MODULECFG_CJCENABLE),
+                                    moduleInfoSetBuf);
+                            }
+                            finally
+                            {
+                                //恢复成默认的延时
+                                master.Transport.WriteTimeout = originalWriteTimeout1;
+                                master.Transport.ReadTimeout = originalReadTimeout1;
+                            }
 
                             response1.errorText = "设置成功";
                             response1.errorCode = 0;
@@ -585,11 +609,17 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
                             //为了快速读取，将通讯写入超时单独修改，和将读取超时单独修改
                             master.Transport.WriteTimeout = 100;
                             master.Transport.ReadTimeout = 100;
-                            response = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
-                                (ushort)(Flex4011DataModel.MBR_D_CHANNELCALIB_G1_LO),
-                                (ushort)(Flex4011DataModel.MBR_D_CHANNELCALIB_NUM));
-                            master.Transport.WriteTimeout = originalWriteTimeout3;
-                            master.Transport.ReadTimeout = originalReadTimeout3;
+                            try
+                            {
+                                response = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
+                                    (ushort)(Flex4011DataModel.MBR_D_CHANNELCALIB_G1_LO),
+                                    (ushort)(Flex4011DataModel.MBR_D_CHANNELCALIB_NUM));
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = originalWriteTimeout3;
+                                master.Transport.ReadTimeout = originalReadTimeout3;
+                            }
                             var calibLoBuf = new DataUnion();
                             for (var i = 0; i < (Flex4011DataModel.MBR_D_CHANNELCALIB_NUM)/2; i++)
                             {
