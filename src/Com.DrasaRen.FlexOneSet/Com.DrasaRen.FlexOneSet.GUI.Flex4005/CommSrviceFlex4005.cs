@@ -668,9 +668,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                             int port_read_timeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 1000;
                             master.Transport.ReadTimeout = 1000;
-                            master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, lStartAddress, lData);
-                            master.Transport.WriteTimeout = port_write_timeout;
-                            master.Transport.ReadTimeout = port_read_timeout;
+                            try
+                            {
+                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, lStartAddress, lData);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = port_write_timeout;
+                                master.Transport.ReadTimeout = port_read_timeout;
+                            }
                             commResponse.errorText = "设置成功";
                             commResponse.errorCode = 0;
                             OnMessageSend(this, new MessageEventArgs(commResponse));
@@ -734,10 +740,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                             int infport_read_timeout = master.Transport.ReadTimeout;
                             master.Transport.WriteTimeout = 1000;
                             master.Transport.ReadTimeout = 1000;
-                            master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, infStartAddress, infData);
-
-                            master.Transport.WriteTimeout = infport_write_timeout;
-                            master.Transport.ReadTimeout = infport_read_timeout;
+                            try
+                            {
+                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, infStartAddress, infData);
+                            }
+                            finally
+                            {
+                                master.Transport.WriteTimeout = infport_write_timeout;
+                                master.Transport.ReadTimeout = infport_read_timeout;
+                            }
                             commResponse.errorText = "设置成功";
                             commResponse.errorCode = 0;
                             OnMessageSend(this, new MessageEventArgs(commResponse));
