@@ -500,9 +500,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                                 int nReadTimeout = master.Transport.ReadTimeout;
                                 master.Transport.WriteTimeout = 1000;
                                 master.Transport.ReadTimeout = 1000;
-                                data = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, Flex3015DataModel.MBR_DQCFGCOMMON_SAFETYSTATUS, 1);
-                                master.Transport.WriteTimeout = nWriteTimeout;
-                                master.Transport.ReadTimeout = nReadTimeout;
+                                try
+                                {
+                                    data = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, Flex3015DataModel.MBR_DQCFGCOMMON_SAFETYSTATUS, 1);
+                                }
+                                finally
+                                {
+                                    master.Transport.WriteTimeout = nWriteTimeout;
+                                    master.Transport.ReadTimeout = nReadTimeout;
+                                }
                                 DataUnion one = new DataUnion();
                                 one.USHORT16_0 = data[0];
                                 commResponse.data.Add(one);
@@ -525,9 +531,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                                 int nReadTimeout = master.Transport.ReadTimeout;
                                 master.Transport.WriteTimeout = 1000;
                                 master.Transport.ReadTimeout = 1000;
-                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, address, dataWrite);
-                                master.Transport.WriteTimeout = nWriteTimeout;
-                                master.Transport.ReadTimeout = nReadTimeout;
+                                try
+                                {
+                                    master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, address, dataWrite);
+                                }
+                                finally
+                                {
+                                    master.Transport.WriteTimeout = nWriteTimeout;
+                                    master.Transport.ReadTimeout = nReadTimeout;
+                                }
                                 commResponse.errorText = "设置成功";
                                 commResponse.errorCode = 0;
                                 OnMessageSend(this, new MessageEventArgs(commResponse));
@@ -624,9 +636,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                                 int nReadTimeout = master.Transport.ReadTimeout;
                                 master.Transport.WriteTimeout = 1000;
                                 master.Transport.ReadTimeout = 1000;
-                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, address, dataWrite);
-                                master.Transport.WriteTimeout = nWriteTimeout;
-                                master.Transport.ReadTimeout = nReadTimeout;
+                                try
+                                {
+                                    master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, address, dataWrite);
+                                }
+                                finally
+                                {
+                                    master.Transport.WriteTimeout = nWriteTimeout;
+                                    master.Transport.ReadTimeout = nReadTimeout;
+                                }
                                 commResponse.errorText = "设置成功";
                                 commResponse.errorCode = 0;
                                 OnMessageSend(this, new MessageEventArgs(commResponse));
@@ -687,9 +705,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                                 int nReadTimeout = master.Transport.ReadTimeout;
                                 master.Transport.WriteTimeout = 1000;
                                 master.Transport.ReadTimeout = 1000;
-                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, address, dataWrite);
-                                master.Transport.WriteTimeout = nWriteTimeout;
-                                master.Transport.ReadTimeout = nReadTimeout;
+                                try
+                                {
+                                    master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, address, dataWrite);
+                                }
+                                finally
+                                {
+                                    master.Transport.WriteTimeout = nWriteTimeout;
+                                    master.Transport.ReadTimeout = nReadTimeout;
+                                }
                                 commResponse.errorText = "设置成功";
                                 commResponse.errorCode = 0;
                                 OnMessageSend(this, new MessageEventArgs(commResponse));
