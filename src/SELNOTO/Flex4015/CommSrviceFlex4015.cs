@@ -189,9 +189,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
                                 int readTimeout = master.Transport.ReadTimeout;
                                 master.Transport.WriteTimeout = 1000;
                                 master.Transport.ReadTimeout = 1000;
-                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, add, data);
-                                master.Transport.WriteTimeout = writeTimeout;
-                                master.Transport.ReadTimeout = readTimeout;
+                                try
+                                {
+                                    master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, add, data);
+                                }
+                                finally
+                                {
+                                    master.Transport.WriteTimeout = writeTimeout;
+                                    master.Transport.ReadTimeout = readTimeout;
+                                }
                                 commromFER1100.errorText = "设置成功";
                                 commromFER1100.errorCode = 0;
                                 OnMessageSend(this, new MessageEventArgs(commromFER1100));
@@ -606,9 +612,15 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
                                 int readTimeout = master.Transport.ReadTimeout;
                                 master.Transport.WriteTimeout = 1000;
                                 master.Transport.ReadTimeout = 1000;
-                                master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, add, data);
-                                master.Transport.WriteTimeout = writeTimeout;
-                                master.Transport.ReadTimeout = readTimeout;
+                                try
+                                {
+                                    master.WriteMultipleRegisters((byte)deviceCommParams.modbusAddress, add, data);
+                                }
+                                finally
+                                {
+                                    master.Transport.WriteTimeout = writeTimeout;
+                                    master.Transport.ReadTimeout = readTimeout;
+                                }
                                 commromFER1100.errorText = "设置成功";
                                 commromFER1100.errorCode = 0;
                                 OnMessageSend(this, new MessageEventArgs(commromFER1100));
