@@ -52,6 +52,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
             {
                 tempData = new DataUnion();
+                if (arrayComboBoxSensorType[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 tempData.USHORT16_0 = (ushort)(int)arrayComboBoxSensorType[i].SelectedValue;
                 request.data.Add(tempData);
             }
@@ -102,6 +107,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 tempData = new DataUnion();
+                if (arrayComboBoxFilterOrder[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 tempData.USHORT16_0 = (ushort)(int)arrayComboBoxFilterOrder[i].SelectedValue;
                 request.data.Add(tempData);
             }
@@ -441,6 +451,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
                 tempData = new DataUnion();
+                if (arrayComboBoxChnlEnable[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 tempData.USHORT16_0 = (ushort)(int)arrayComboBoxChnlEnable[i].SelectedValue;
                 request.data.Add(tempData);
             }
@@ -531,6 +546,10 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         //设置校准量程
         private void comboBoxCalibRange_DropDownClosed(object sender, EventArgs e)
         {
+            if (comboBoxCalibRange.SelectedValue == null)
+            {
+                return;
+            }
             SetCalibRange();
         }
 
@@ -554,6 +573,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         //设置通道外部参考值
         private void buttonSetCalibLo_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                System.Windows.Forms.MessageBox.Show("尚未启动通信");
+                return;
+            }
             int value = 0;
             string s;
 
@@ -585,6 +609,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         //设置通道外部参考值
         private void buttonSetCalibHi_Click(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                System.Windows.Forms.MessageBox.Show("尚未启动通信");
+                return;
+            }
             int value = 0;
             string s;
 
@@ -618,6 +647,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
 
         private void comboBoxDevicePort_DropDownClosed(object sender, EventArgs e)
         {
+            if (!IsRunning())
+            {
+                System.Windows.Forms.MessageBox.Show("尚未启动通信");
+                return;
+            }
             ComboBox comboBox = (ComboBox)sender;
             if (comboBox == comboBoxDevicePort)
             {
