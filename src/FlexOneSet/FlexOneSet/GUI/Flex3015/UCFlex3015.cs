@@ -371,6 +371,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             for (int k = 0; k < arrayComboBoxAlmCfgDQ.Length; k++)
             {
                 du = new DataUnion();
+                if (arrayComboBoxAlmCfgDQ[k].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 UInt16 comboIndex = (UInt16)(int)arrayComboBoxAlmCfgDQ[k].SelectedValue;
                 du.USHORT16_0 = comboIndex;
                 cmdSetAlmCfgDQ.data.Add(du);
@@ -500,6 +505,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             for (int k = 0; k < arrayComboBoxCtrlMethodDQ.Length; k++)
             {
                 du = new DataUnion();
+                if (arrayComboBoxCtrlMethodDQ[k].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 UInt16 comboIndex = (UInt16)(int)arrayComboBoxCtrlMethodDQ[k].SelectedValue;
                 if (arrayCheckBoxSafeValueDQ[k].Checked)
                 {
@@ -561,6 +571,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void checkBoxDQClick(int dqChnl)
         {
             updateCheckBoxDQStatus(dqChnl);
+            if (!IsRunning())
+            {
+                MessageBox.Show("尚未启动通信");
+                return;
+            }
             SetStatusDQ(dqChnl);
         }
 
