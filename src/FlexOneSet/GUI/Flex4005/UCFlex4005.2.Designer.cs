@@ -382,6 +382,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             for (int i = 0; i < arrayComboBoxAlmCfgDQ.Length; i++)
             {
                 du = new DataUnion();
+                if (arrayComboBoxAlmCfgDQ[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 ushort value = (ushort)(int)arrayComboBoxAlmCfgDQ[i].SelectedValue;
                 du.USHORT16_0 = value;
                 cr.data.Add(du);
@@ -495,6 +500,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             for (int i = 0; i < arrayComboBoxCtrlMethodDQ.Length; i++)
             {
                 du = new DataUnion();
+                if (arrayComboBoxCtrlMethodDQ[i].SelectedValue == null)
+                {
+                    MessageBox.Show("值错误，请重新输入");
+                    return;
+                }
                 ushort value = (ushort)(int)arrayComboBoxCtrlMethodDQ[i].SelectedValue;
                 du.USHORT16_0 = value;
                 cr.data.Add(du);
@@ -527,6 +537,11 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void checkBoxDQClick(int dqChnl)
         {
             updateCheckBoxDQStatus(dqChnl);
+            if (!this.IsRunning())
+            {
+                MessageBox.Show("尚未启动通信");
+                return;
+            }
             SetStatusDQ(dqChnl);
         }
 
