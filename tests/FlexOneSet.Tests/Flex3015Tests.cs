@@ -235,6 +235,13 @@ namespace FlexOneSet.Tests
                 host.SetText("textBoxAlarmHighChnl0", "abc");
                 host.Click("buttonSetAlarmHigh");
                 host.WaitFor(() => host.Messages.Exists(m => m.Contains("值错误")), "value error message");
+                // A combo box with no selection, as at load, is refused too.
+                host.SetText("textBoxUsartAddress", "9");
+                host.Blank("comboBoxUsartParity", "comboBoxSensorTypeChnl3");
+                host.Click("buttonSetUsart");
+                host.Click("buttonSetSensorType");
+                Assert.Contains(host.Messages, m => m.Contains("输入错误!"));
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("值错误")).Count);
                 Assert.Equal(800, Bus.Value(Bus.Unit3015, 'h', 0x0100));
             }
         }
@@ -363,6 +370,8 @@ namespace FlexOneSet.Tests
                 Assert.True(host.Find<Button>("buttonStartComm").Enabled);
                 host.Click("buttonGetDeviceInfo");
                 host.WaitFor(() => host.Messages.Exists(m => m.Contains("尚未启动通信")), "not started message");
+                host.ClickCheckBox("checkBoxStatusDQ3");
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("尚未启动通信")).Count);
             }
         }
 

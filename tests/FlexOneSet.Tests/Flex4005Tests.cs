@@ -89,6 +89,8 @@ namespace FlexOneSet.Tests
                 Assert.True(host.Find<Button>("buttonStartComm").Enabled);
                 host.Click("buttonGetDeviceInfo");
                 host.WaitFor(() => host.Messages.Exists(m => m.Contains("尚未启动通信")), "尚未启动通信");
+                host.ClickCheckBox("checkBoxStatusDQ2");
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("尚未启动通信")).Count);
             }
         }
 
@@ -293,6 +295,13 @@ namespace FlexOneSet.Tests
                 host.SetText("textBoxUsartResponseDelay", "x");
                 host.Click("buttonSetUsart");
                 host.WaitFor(() => host.Messages.Exists(m => m.Contains("输入错误!")), "输入错误!");
+                // A combo box with no selection, as at load, is refused too.
+                host.SetText("textBoxUsartResponseDelay", "0");
+                host.Blank("comboBoxUsartParity", "comboBoxSensorTypeChnl1");
+                host.Click("buttonSetUsart");
+                host.Click("buttonSetSensorType");
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("输入错误!")).Count);
+                Assert.Contains(host.Messages, m => m.Contains("值错误，请重新输入"));
                 PanelHost<UCFlex4005>.Pump(300);
                 Assert.NotEqual(7, Bus.Value(Bus.Unit4005, 'h', 0x0200));
             }

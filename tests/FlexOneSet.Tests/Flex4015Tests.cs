@@ -269,6 +269,13 @@ namespace FlexOneSet.Tests
                 host.Click("buttonSetCalibedValue");
                 host.WaitMessage("输入错误!");
                 host.WaitMessage("值错误，请重新输入");
+                // A combo box with no selection, as at load, is refused too.
+                host.SetText("textBoxUsartAddress", "9");
+                host.Blank("comboBoxUsartParity", "comboBoxSensorTypeChnl3");
+                host.Click("buttonSetUsart");
+                host.Click("buttonSetSensorType");
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("输入错误!")).Count);
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("值错误，请重新输入")).Count);
                 Assert.Equal(3, Bus.Value(Bus.Unit4015, 'h', 0x0200));
                 Assert.Equal(-15, (short)Bus.Value(Bus.Unit4015, 'h', 0x0030));
             }

@@ -259,6 +259,13 @@ namespace FlexOneSet.Tests
                 host.SetText("textBoxUsartResponseDelay", "x");
                 host.Click("buttonSetUsart");
                 host.WaitMessage("输入错误!");
+                // A combo box with no selection, as at load, is refused too.
+                host.SetText("textBoxUsartResponseDelay", "0");
+                host.Blank("comboBoxUsartParity", "comboBoxSensorTypeChnl3");
+                host.Click("buttonSetUsart");
+                host.Click("buttonSetSensorType");
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("输入错误!")).Count);
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("值错误，请重新输入")).Count);
                 PanelHost<UCFlex4019>.Pump(500);
                 Assert.DoesNotContain(host.Messages, m => m.Contains("成功"));
             }

@@ -260,6 +260,13 @@ namespace FlexOneSet.Tests
                 host.SetText("textBoxUsartAddress", "-1");
                 host.Click("buttonSetUsart");
                 Assert.Contains(host.Messages, m => m.Contains("输入错误!"));
+                // A combo box with no selection, as at load, is refused too.
+                host.SetText("textBoxUsartAddress", "9");
+                host.Blank("comboBoxUsartParity", "comboBoxSensorTypeChnl3");
+                host.Click("buttonSetUsart");
+                host.Click("buttonSetSensorType");
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("输入错误!")).Count);
+                Assert.Equal(2, host.Messages.FindAll(m => m.Contains("值错误，请重新输入")).Count);
                 PanelHost<UCFlex4025>.Pump(500);
                 Assert.Equal(100, Bus.Value(Bus.Unit4025, 'h', 0x0043));
                 Assert.Equal(5, Bus.Value(Bus.Unit4025, 'h', 0x0200));
