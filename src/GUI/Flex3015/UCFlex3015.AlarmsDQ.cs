@@ -28,7 +28,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             }
 
             CommRequest cmdSetAlarmHigh = new CommRequest();
-            cmdSetAlarmHigh.command = 337;
+            cmdSetAlarmHigh.command = (int)ENUM_COMMAND_FLEX3015.SetAlarmHigh;
             DataUnion du;
             for (int k = 0; k < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; k++)
             {
@@ -53,7 +53,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetAlarmHighDeadBand()
         {
             CommRequest cmdGetAlarmHighDeadBand = new CommRequest();
-            cmdGetAlarmHighDeadBand.command = 338;
+            cmdGetAlarmHighDeadBand.command = (int)ENUM_COMMAND_FLEX3015.GetAlarmHighDeadBand;
             commService.AddUserRequest(cmdGetAlarmHighDeadBand);
         }
         //-------------------------------------------------------
@@ -85,7 +85,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest cmdSetAlarmHighDeadBand = new CommRequest();
-            cmdSetAlarmHighDeadBand.command = 339;
+            cmdSetAlarmHighDeadBand.command = (int)ENUM_COMMAND_FLEX3015.SetAlarmHighDeadBand;
             DataUnion du;
             for (int k = 0; k < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; k++)
             {
@@ -112,9 +112,9 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         }
         private void GetAlarmLow()
         {
-            CommRequest cmdSetAlarmLow = new CommRequest();
-            cmdSetAlarmLow.command = 352;
-            commService.AddUserRequest(cmdSetAlarmLow);
+            CommRequest cmdGetAlarmLow = new CommRequest();
+            cmdGetAlarmLow.command = (int)ENUM_COMMAND_FLEX3015.GetAlarmLow;
+            commService.AddUserRequest(cmdGetAlarmLow);
         }
         //-------------------------------------------------------
         //设置 低报警设定
@@ -145,7 +145,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest cmdSetAlarmLow = new CommRequest();
-            cmdSetAlarmLow.command = 353;
+            cmdSetAlarmLow.command = (int)ENUM_COMMAND_FLEX3015.SetAlarmLow;
             DataUnion du;
             for (int k = 0; k < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; k++)
             {
@@ -170,7 +170,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetAlarmLowDeadBand()
         {
             CommRequest cmdGetAlarmLowDeadBand = new CommRequest();
-            cmdGetAlarmLowDeadBand.command = 354;
+            cmdGetAlarmLowDeadBand.command = (int)ENUM_COMMAND_FLEX3015.GetAlarmLowDeadBand;
             commService.AddUserRequest(cmdGetAlarmLowDeadBand);
         }
         //-------------------------------------------------------
@@ -202,7 +202,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest cmdSetAlarmLowDeadBand = new CommRequest();
-            cmdSetAlarmLowDeadBand.command = 355;
+            cmdSetAlarmLowDeadBand.command = (int)ENUM_COMMAND_FLEX3015.SetAlarmLowDeadBand;
             DataUnion du;
             for (int k = 0; k < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; k++)
             {
@@ -230,7 +230,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetSetPoint()
         {
             CommRequest cmdGetSetPoint = new CommRequest();
-            cmdGetSetPoint.command = 368;
+            cmdGetSetPoint.command = (int)ENUM_COMMAND_FLEX3015.GetSetPoint;
             commService.AddUserRequest(cmdGetSetPoint);
         }
         //-------------------------------------------------------
@@ -262,7 +262,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest cmdSetSetPoint = new CommRequest();
-            cmdSetSetPoint.command = 369;
+            cmdSetSetPoint.command = (int)ENUM_COMMAND_FLEX3015.SetSetPoint;
             DataUnion du;
             for (int k = 0; k < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; k++)
             {
@@ -287,7 +287,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetSetPointDeadBand()
         {
             CommRequest cmdGetSetPointDeadBand = new CommRequest();
-            cmdGetSetPointDeadBand.command = 370;
+            cmdGetSetPointDeadBand.command = (int)ENUM_COMMAND_FLEX3015.GetSetPointDeadBand;
             commService.AddUserRequest(cmdGetSetPointDeadBand);
         }
         //-------------------------------------------------------
@@ -319,7 +319,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest cmdSetSetPointDeadBand = new CommRequest();
-            cmdSetSetPointDeadBand.command = 371;
+            cmdSetSetPointDeadBand.command = (int)ENUM_COMMAND_FLEX3015.SetSetPointDeadBand;
             DataUnion du;
             for (int k = 0; k < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; k++)
             {
@@ -348,7 +348,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetAlmCfgDQ()
         {
             CommRequest cmdGetAlmCfgDQ = new CommRequest();
-            cmdGetAlmCfgDQ.command = 384;
+            cmdGetAlmCfgDQ.command = (int)ENUM_COMMAND_FLEX3015.GetAlmCfgDQ;
             commService.AddUserRequest(cmdGetAlmCfgDQ);
         }
         //-------------------------------------------------------
@@ -366,7 +366,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void SetAlmCfgDQ()
         {
             CommRequest cmdSetAlmCfgDQ = new CommRequest();
-            cmdSetAlmCfgDQ.command = 385;
+            cmdSetAlmCfgDQ.command = (int)ENUM_COMMAND_FLEX3015.SetAlmCfgDQ;
             DataUnion du;
             for (int k = 0; k < arrayComboBoxAlmCfgDQ.Length; k++)
             {
@@ -402,7 +402,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetStatusDQ()
         {
             CommRequest cmdGetStatusDQ = new CommRequest();
-            cmdGetStatusDQ.command = 400;
+            cmdGetStatusDQ.command = (int)ENUM_COMMAND_FLEX3015.GetStatusDQ;
             commService.AddCommonRequest(cmdGetStatusDQ);
         }
 
@@ -426,7 +426,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetSafetyValueDQ()
         {
             CommRequest cmdGetSafeValueDQ = new CommRequest();
-            cmdGetSafeValueDQ.command = 388;
+            cmdGetSafeValueDQ.command = (int)ENUM_COMMAND_FLEX3015.GetSafetyValueDQ;
             commService.AddUserRequest(cmdGetSafeValueDQ);
         }
         //-------------------------------------------------------
@@ -444,7 +444,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void SetSafetyValueDQ()
         {
             CommRequest cmdSetSafetyValueDQ = new CommRequest();
-            cmdSetSafetyValueDQ.command = 389;
+            cmdSetSafetyValueDQ.command = (int)ENUM_COMMAND_FLEX3015.SetSafetyValueDQ;
             UInt16 valueSafetyValue = 0;
             DataUnion du;
             for (int k = 0; k < arrayComboBoxCtrlMethodDQ.Length; k++)
@@ -482,7 +482,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetCfgDQ()
         {
             CommRequest cmdGetCfgDQ = new CommRequest();
-            cmdGetCfgDQ.command = 386;
+            cmdGetCfgDQ.command = (int)ENUM_COMMAND_FLEX3015.GetCfgDQ;
             commService.AddUserRequest(cmdGetCfgDQ);
         }
         //-------------------------------------------------------
@@ -500,7 +500,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void SetCfgDQ()
         {
             CommRequest cmdSetCfgDQ = new CommRequest();
-            cmdSetCfgDQ.command = 387;
+            cmdSetCfgDQ.command = (int)ENUM_COMMAND_FLEX3015.SetCfgDQ;
             DataUnion du;
             for (int k = 0; k < arrayComboBoxCtrlMethodDQ.Length; k++)
             {
@@ -599,7 +599,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             CheckBox cb = arrayCheckBoxStatusDQ[dqChnl];
             bool valueStatus = cb.Checked;
             CommRequest cmdSetStatusDQ = new CommRequest();
-            cmdSetStatusDQ.command = 401;
+            cmdSetStatusDQ.command = (int)ENUM_COMMAND_FLEX3015.SetStatusDQ;
             DataUnion du;
             du = new DataUnion();
             du.UBYTE8_0 = (byte)(valueStatus ? 0xff : 0x00);
@@ -681,7 +681,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetSafeValueTimeout()
         {
             CommRequest cmdGetSafeValueTimeout = new CommRequest();
-            cmdGetSafeValueTimeout.command = 432;
+            cmdGetSafeValueTimeout.command = (int)ENUM_COMMAND_FLEX3015.GetSafeValueTimeout;
             commService.AddUserRequest(cmdGetSafeValueTimeout);
         }
         //-------------------------------------------------------
@@ -710,7 +710,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest cmdSetSafeValueTimeout = new CommRequest();
-            cmdSetSafeValueTimeout.command = 433;
+            cmdSetSafeValueTimeout.command = (int)ENUM_COMMAND_FLEX3015.SetSafeValueTimeout;
             DataUnion du;
             du = new DataUnion();
             du.USHORT16_0 = valueInput;

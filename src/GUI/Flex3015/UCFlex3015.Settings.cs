@@ -70,7 +70,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetDeviceInfo()
         {
             CommRequest request = new CommRequest();
-            request.command = 176;//获取设备信息
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_DEVICE_NAMEVERSION;//获取设备信息
             commService.AddUserRequest(request);
         }
 
@@ -87,7 +87,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetModInfo()
         {
             CommRequest request = new CommRequest();
-            request.command = 192;//获取模块信息
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_MODINFO;//获取模块信息
             commService.AddUserRequest(request);
         }
 
@@ -105,14 +105,14 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetUsart()
         {
             CommRequest request = new CommRequest();
-            request.command = 208;//获取通讯参数
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_USART;//获取通讯参数
             commService.AddUserRequest(request);
         }
 
         private void GetUsartAddressSwitch()
         {
             CommRequest request = new CommRequest();
-            request.command = 224;//获取通用地址和设定开关
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_USARTADDRESSSWITCH;//获取通用地址和设定开关
             commService.AddCommonRequest(request);
         }
 
@@ -124,7 +124,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest request = new CommRequest();
-            request.command = 209;//设置通讯参数
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_USART;//设置通讯参数
             IList<DataUnion> data = request.data;
             UInt16 value;
             try
@@ -225,7 +225,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest request = new CommRequest();
-            request.command = 193;//设置模块信息
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_MODINFO;//设置模块信息
             IList<DataUnion> data = request.data;
             UInt16 year,month,day,hour,minute,serNO;
             string dateStr = textBoxDeviceManuDate.Text.Trim();
@@ -321,7 +321,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetSensorType()
         {
             CommRequest request = new CommRequest();
-            request.command = 64;//获取传感器类型
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_SENSORTYPE;//获取传感器类型
             commService.AddUserRequest(request);
         }
 
@@ -338,7 +338,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void SetSensorType()
         {
             CommRequest request = new CommRequest();
-            request.command = 65;//设置传感器类型
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_SENSORTYPE;//设置传感器类型
             DataUnion d;
             d = new DataUnion();
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
@@ -368,7 +368,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetFilterOrder()
         {
             CommRequest request = new CommRequest();
-            request.command = 80;//获取滤波次数
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_FILTERORDER;//获取滤波次数
             commService.AddUserRequest(request);
         }
 
@@ -385,7 +385,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void SetFilterOrder()
         {
             CommRequest request = new CommRequest();
-            request.command = 81;//设置滤波次数
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_FILTERORDER;//设置滤波次数
             DataUnion d;
             d = new DataUnion();
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
@@ -415,7 +415,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetMSV()
         {
             CommRequest request = new CommRequest();
-            request.command = 0;
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_MEASVALUE;
             commService.AddCommonRequest(request);
         }
 
@@ -432,7 +432,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetCalibValue()
         {
             CommRequest request = new CommRequest();
-            request.command = 32;//读取校正后的数据
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_CALIBVALUE;//读取校正后的数据
             commService.AddUserRequest(request);
         }
 
@@ -463,7 +463,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest request = new CommRequest();
-            request.command = 33;//设置校正后的数据
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_CALIBVALUE;//设置校正后的数据
             DataUnion d;
             d = new DataUnion();
             for (int i = 0; i < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT;i++)
@@ -488,7 +488,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetCalibedMSV()
         {
             CommRequest request = new CommRequest();
-            request.command = 48;
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_CALIBEDMEASVALUE;
             commService.AddCommonRequest(request);
         }
 
@@ -535,7 +535,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetMeasureMode()
         {
             CommRequest request = new CommRequest();
-            request.command = 144;//读取温度测量模式
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_SYSTEM_MEASUREMOD;//读取温度测量模式
             commService.AddUserRequest(request);
         }
 
@@ -589,7 +589,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 measureMode = Flex3015DataModel.MEASUREMODE_VOL;
             }
             CommRequest request = new CommRequest();
-            request.command = 145;//设置温度测量模式
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_SYSTEM_MEASUREMOD;//设置温度测量模式
             DataUnion d;
             d = new DataUnion();
             d = new DataUnion();
@@ -627,7 +627,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetMsv100MvLow()
         {
             CommRequest request = new CommRequest();
-            request.command = 320;//读取100Mv低点测量值
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_MSV_100MV_LOW;//读取100Mv低点测量值
             commService.AddUserRequest(request);
         }
 
@@ -684,7 +684,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest request = new CommRequest();
-            request.command = 321;//设置100Mv低点测量值
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_MSV_100MV_LOW;//设置100Mv低点测量值
             DataUnion d;
             d = new DataUnion();
             for (int i = 0; i < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
@@ -708,7 +708,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetMsv100MvHigh()
         {
             CommRequest request = new CommRequest();
-            request.command = 322;//读取100Mv高点测量值
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_MSV_100MV_HIGH;//读取100Mv高点测量值
             commService.AddUserRequest(request);
         }
 
@@ -742,7 +742,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest request = new CommRequest();
-            request.command = 323;//设置100Mv高点测量值
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_MSV_100MV_HIGH;//设置100Mv高点测量值
             DataUnion d;
             d = new DataUnion();
             for (int i = 0; i < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
@@ -767,7 +767,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetMsv1000MvLow()
         {
             CommRequest request = new CommRequest();
-            request.command = 324;//读取1000Mv低点测量值
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_MSV_1000MV_LOW;//读取1000Mv低点测量值
             commService.AddUserRequest(request);
         }
 
@@ -824,7 +824,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest request = new CommRequest();
-            request.command = 325;//设置1000Mv低点测量值
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_MSV_1000MV_LOW;//设置1000Mv低点测量值
             DataUnion d;
             d = new DataUnion();
             for (int i = 0; i < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
@@ -849,7 +849,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetMsv1000MvHigh()
         {
             CommRequest request = new CommRequest();
-            request.command = 326;//读取1000Mv高点测量值
+            request.command = (int)ENUM_COMMAND_FLEX3015.GET_MSV_1000MV_HIGH;//读取1000Mv高点测量值
             commService.AddUserRequest(request);
         }
 
@@ -883,7 +883,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                 return;
             }
             CommRequest request = new CommRequest();
-            request.command = 327;//设置1000Mv高点测量值
+            request.command = (int)ENUM_COMMAND_FLEX3015.SET_MSV_1000MV_HIGH;//设置1000Mv高点测量值
             DataUnion d;
             d = new DataUnion();
             for (int i = 0; i < Flex3015DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
@@ -918,7 +918,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
         private void GetAlarmHigh()
         {
             CommRequest request = new CommRequest();
-            request.command = 336;//读取高报警值
+            request.command = (int)ENUM_COMMAND_FLEX3015.GetAlarmHigh;//读取高报警值
             commService.AddUserRequest(request);
         }
 

@@ -30,7 +30,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                 return;
             }
             CommRequest cr = new CommRequest();
-            cr.command = 337; //报警高报设定    337
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetAlarmHigh; //报警高报设定    337
             DataUnion du;
             for (int channel = 0; channel < Flex4005DataModel.CHANNEL_TOTALNUM_SNRINPUT; channel++)
             {
@@ -59,7 +59,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetAlarmHighDeadBand()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 338; //报警高报死区    338
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetAlarmHighDeadBand; //报警高报死区    338
             commService.AddUserRequest(cr);
         }
 
@@ -91,7 +91,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                 return;
             }
             CommRequest cr = new CommRequest();
-            cr.command = 339; //报警高报死区设定    339
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetAlarmHighDeadBand; //报警高报死区设定    339
             DataUnion du;
             for (int channel = 0; channel < Flex4005DataModel.CHANNEL_TOTALNUM_SNRINPUT; channel++)
             {
@@ -120,7 +120,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetAlarmLow()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 352; //报警低报值   352
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetAlarmLow; //报警低报值   352
             commService.AddUserRequest(cr);
         }
 
@@ -152,7 +152,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                 return;
             }
             CommRequest cr = new CommRequest();
-            cr.command = 353; //报警低报设定   353
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetAlarmLow; //报警低报设定   353
             DataUnion du;
             for (int channel = 0; channel < Flex4005DataModel.CHANNEL_TOTALNUM_SNRINPUT; channel++)
             {
@@ -181,7 +181,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetAlarmLowDeadBand()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 354; //报警低报死区    354
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetAlarmLowDeadBand; //报警低报死区    354
             commService.AddUserRequest(cr);
         }
 
@@ -213,7 +213,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                 return;
             }
             CommRequest cr = new CommRequest();
-            cr.command = 355; //报警低报死区设定    355
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetAlarmLowDeadBand; //报警低报死区设定    355
             DataUnion du;
             for (int channel = 0; channel < Flex4005DataModel.CHANNEL_TOTALNUM_SNRINPUT; channel++)
             {
@@ -241,7 +241,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetSetPoint()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 368; //允许输出上下限   368
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetSetPoint; //允许输出上下限   368
             commService.AddUserRequest(cr);
         }
         //设置上限
@@ -273,7 +273,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                 return;
             }
             CommRequest cr = new CommRequest();
-            cr.command = 369; //允许输出上下限设定   369
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetSetPoint; //允许输出上下限设定   369
             DataUnion du;
             for (int channel = 0; channel < Flex4005DataModel.CHANNEL_TOTALNUM_SNRINPUT; channel++)
             {
@@ -297,7 +297,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetSetPointDeadBand()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 370; //允许输出上下限死区   370
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetSetPointDeadBand; //允许输出上下限死区   370
             commService.AddUserRequest(cr);
         }
 
@@ -329,7 +329,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                 return;
             }
             CommRequest cr = new CommRequest();
-            cr.command = 371; //允许输出上下限死区设定   371
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetSetPointDeadBand; //允许输出上下限死区设定   371
             DataUnion du;
             for (int channel = 0; channel < Flex4005DataModel.CHANNEL_TOTALNUM_SNRINPUT; channel++)
             {
@@ -359,7 +359,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetAlmCfgDQ()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 384; //控制信号输出方式  384
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetAlmCfgDQ; //控制信号输出方式  384
             commService.AddUserRequest(cr);
         }
 
@@ -376,7 +376,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void SetAlmCfgDQ()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 385; //控制信号输出方式设定   385
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetAlmCfgDQ; //控制信号输出方式设定   385
             DataUnion du;
 
             for (int i = 0; i < arrayComboBoxAlmCfgDQ.Length; i++)
@@ -410,7 +410,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetStatusDQ()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 400; //开关量输出状态   400
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetStatusDQ; //开关量输出状态   400
             commService.AddCommonRequest(cr);
         }
 
@@ -430,7 +430,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetSafetyValueDQ()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 388; //开关量输出安全值   388
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetSafetyValueDQ; //开关量输出安全值   388
             commService.AddUserRequest(cr);
 
         }
@@ -449,7 +449,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void SetSafetyValueDQ()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 389; //开关量输出安全值设定   389
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetSafetyValueDQ; //开关量输出安全值设定   389
             UInt16 dqValue = 0;
             DataUnion du = new DataUnion();
             for (int i = 0; i < arrayComboBoxCtrlMethodDQ.Length; i++)
@@ -478,7 +478,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetCfgDQ()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 386;//控制信号输出方式
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetCfgDQ;//控制信号输出方式
             commService.AddUserRequest(cr);
         }
 
@@ -495,7 +495,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void SetCfgDQ()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 387; //控制信号输出方式设定   387
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetCfgDQ; //控制信号输出方式设定   387
             DataUnion du;
             for (int i = 0; i < arrayComboBoxCtrlMethodDQ.Length; i++)
             {
@@ -565,7 +565,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             CheckBox cb = arrayCheckBoxStatusDQ[dqChnl];
             bool checkedValue = (bool)cb.Checked;
             CommRequest cr = new CommRequest();
-            cr.command = 401; //开关量输出状态设定   401
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetStatusDQ; //开关量输出状态设定   401
             DataUnion du = new DataUnion();
             du = new DataUnion();
             du.UBYTE8_0 = checkedValue ? (byte)0xff : (byte)0;
@@ -627,7 +627,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
         private void GetSafeValueTimeout()
         {
             CommRequest cr = new CommRequest();
-            cr.command = 432; //安全值超时检测时间(x100ms) 432
+            cr.command = (int)ENUM_COMMAND_FLEX4005.GetSafeValueTimeout; //安全值超时检测时间(x100ms) 432
             commService.AddUserRequest(cr);
         }
 
@@ -655,7 +655,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                 return;
             }
             CommRequest cr = new CommRequest();
-            cr.command = 433; //安全值超时检测时间(x100ms)设定 433
+            cr.command = (int)ENUM_COMMAND_FLEX4005.SetSafeValueTimeout; //安全值超时检测时间(x100ms)设定 433
             DataUnion du = new DataUnion();
             du.USHORT16_0 = value;
             cr.data.Add(du);

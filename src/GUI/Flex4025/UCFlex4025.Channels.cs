@@ -18,7 +18,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void SetSensorType()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 65;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_SENSORTYPE;
             DataUnion data = new DataUnion();
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
             {
@@ -50,7 +50,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetFilterOrder()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 80;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_FILTERORDER;
 
             this.commService.AddUserRequest(commRequest);
         }
@@ -70,7 +70,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void SetFilterOrder()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 81;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_FILTERORDER;
             DataUnion data = new DataUnion();
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
             {
@@ -102,7 +102,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetMSV()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 0;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_MEASVALUE;
 
             this.commService.AddCommonRequest(commRequest);
         }
@@ -122,7 +122,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetCalibValue()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 32;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_CALIBVALUE;
 
             this.commService.AddUserRequest(commRequest);
         }
@@ -157,7 +157,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             }
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 33;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_CALIBVALUE;
 
             DataUnion data = new DataUnion();
             for (int i = 0; i < Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
@@ -186,7 +186,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetCalibedMSV()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 48;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_CALIBEDMEASVALUE;
 
             this.commService.AddCommonRequest(commRequest);
         }
@@ -252,7 +252,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetMeasureMode()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 144;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_SYSTEM_MEASUREMOD;
 
             this.commService.AddUserRequest(commRequest);
         }
@@ -332,7 +332,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             }
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 145;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_SYSTEM_MEASUREMOD;
             DataUnion data = new DataUnion();
             data = new DataUnion();
             data.USHORT16_0 = measureMode;
@@ -371,7 +371,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetMsv100MvLow()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 320;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_MSV_100MV_LOW;
 
             this.commService.AddUserRequest(commRequest);
         }
@@ -438,7 +438,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             }
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 321;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_MSV_100MV_LOW;
 
             DataUnion data = new DataUnion();
             for (int i = 0; i < Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
@@ -466,7 +466,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetMsv100MvHigh()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 322;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_MSV_100MV_HIGH;
 
             this.commService.AddUserRequest(commRequest);
         }
@@ -505,7 +505,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             }
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 323;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_MSV_100MV_HIGH;
 
             DataUnion data = new DataUnion();
             for (int i = 0; i < Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
@@ -534,7 +534,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetMsv1000MvLow()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 324;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_MSV_1000MV_LOW;
 
             this.commService.AddUserRequest(commRequest);
         }
@@ -605,7 +605,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             }
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 325;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_MSV_1000MV_LOW;
 
             DataUnion data = new DataUnion();
             for (int i = 0; i < Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)
@@ -632,7 +632,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
         private void GetMsv1000MvHigh()
         {
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 326;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.GET_MSV_1000MV_HIGH;
 
             this.commService.AddUserRequest(commRequest);
         }
@@ -671,7 +671,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             }
 
             CommRequest commRequest = new CommRequest();
-            commRequest.command = 327;
+            commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_MSV_1000MV_HIGH;
 
             DataUnion data = new DataUnion();
             for (int i = 0; i < Flex4025DataModel.CHANNEL_TOTALNUM_SNRINPUT; i++)

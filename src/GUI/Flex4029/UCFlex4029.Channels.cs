@@ -24,7 +24,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetSensorType()
         {
             CommRequest request = new CommRequest();
-            request.command = 64;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_SENSORTYPE;
             commService.AddUserRequest(request);
         }
 
@@ -46,7 +46,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void SetSensorType()
         {
             CommRequest request = new CommRequest();
-            request.command = 65;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_SENSORTYPE;
 
             DataUnion tempData = new DataUnion();
             for (int i = 0; i < arrayComboBoxSensorType.Length; i++)
@@ -79,7 +79,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetFilterOrder()
         {
             CommRequest request = new CommRequest();
-            request.command = 80;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_FILTERORDER;
             commService.AddUserRequest(request);
         }
 
@@ -101,7 +101,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void SetFilterOrder()
         {
             CommRequest request = new CommRequest();
-            request.command = 81;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_FILTERORDER;
 
             DataUnion tempData = new DataUnion();
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
@@ -135,7 +135,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetMSV()
         {
             CommRequest request = new CommRequest();
-            request.command = 0;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_MEASVALUE;
 
             commService.AddCommonRequest(request);
 
@@ -143,7 +143,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetColdTemperature()
         {
             CommRequest request = new CommRequest();
-            request.command = 328;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_MEASVALUE_CJCTEMPERATURE;
 
             commService.AddCommonRequest(request);
 
@@ -162,7 +162,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetCalibValue()
         {
             CommRequest request = new CommRequest();
-            request.command = 32;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_CALIBVALUE;
 
             commService.AddUserRequest(request);
         }
@@ -200,7 +200,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             }
 
             CommRequest request = new CommRequest();
-            request.command = 33;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_CALIBVALUE;
 
             DataUnion tempData = new DataUnion();
             for (int j = 0; j < Flex4029DataModel.CHANNEL_TOTALNUM_SNRINPUT; j++)
@@ -227,7 +227,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetCalibedMSV()
         {
             CommRequest request = new CommRequest();
-            request.command = 48;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_CALIBEDMEASVALUE;
             commService.AddCommonRequest(request);
         }
 
@@ -293,7 +293,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetMeasureMode()
         {
             CommRequest request = new CommRequest();
-            request.command = 144;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_SYSTEM_MEASUREMOD;
             commService.AddUserRequest(request);
         }
 
@@ -365,7 +365,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
                 measureMode = Flex4029DataModel.MEASUREMODE_VOL;
             }
             CommRequest request = new CommRequest();
-            request.command = 145;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_SYSTEM_MEASUREMOD;
 
             DataUnion tempData = new DataUnion();
             tempData = new DataUnion();
@@ -401,7 +401,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetCalib()
         {
             CommRequest request = new CommRequest();
-            request.command = 333;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_CALIB;
             commService.AddCommonRequest(request);
         }
 
@@ -429,7 +429,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetChannelCfg()
         {
             CommRequest request = new CommRequest();
-            request.command = 82;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_CHANNELCFG;
             commService.AddUserRequest(request);
         }
         private void buttonSetChannelCfg_Click(object sender, EventArgs e)
@@ -445,7 +445,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void SetChannelCfg()
         {
             CommRequest request = new CommRequest();
-            request.command = 83;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_CHANNELCFG;
 
             DataUnion tempData = new DataUnion();
             for (int i = 0; i < arrayComboBoxFilterOrder.Length; i++)
@@ -494,7 +494,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetModuleCfg()
         {
             CommRequest request = new CommRequest();
-            request.command = 329;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_MODULECFG;
             commService.AddUserRequest(request);
         }
         private void buttonSetModuleCfg_Click(object sender, EventArgs e)
@@ -506,7 +506,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             }
 
             CommRequest request = new CommRequest();
-            request.command = 330;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_MODULECFG;
 
             DataUnion tempData = new DataUnion();
             ushort value = (ushort)(int)comboBoxModuleCfgCJC.SelectedValue;
@@ -539,7 +539,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
         private void GetCalibRange()
         {
             CommRequest request = new CommRequest();
-            request.command = 331;
+            request.command = (int)ENUM_COMMAND_Flex4029.GET_CALIBRANGE;
             commService.AddUserRequest(request);
 
         }
@@ -562,7 +562,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             }
 
             CommRequest request = new CommRequest();
-            request.command = 332;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_CALIBRANGE;
 
             DataUnion tempData = new DataUnion();
             tempData = new DataUnion();
@@ -593,7 +593,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             }
 
             CommRequest request = new CommRequest();
-            request.command = 334;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_CALIBLO;
 
             ushort startValue = (ushort)(Flex4029DataModel.MBR_D_CHANNELCALIB_G64_LO - (ushort)currentGain*4);
             request.startReference = startValue;
@@ -629,7 +629,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             }
 
             CommRequest request = new CommRequest();
-            request.command = 335;
+            request.command = (int)ENUM_COMMAND_Flex4029.SET_CALIBHI;
 
             ushort startValue = (ushort)(Flex4029DataModel.MBR_D_CHANNELCALIB_G64_LO - (ushort)currentGain * 4 + 2);
             request.startReference = startValue;
