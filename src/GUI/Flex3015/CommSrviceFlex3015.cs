@@ -723,7 +723,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
                             {
                                 data = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, Flex3015DataModel.MBR_D_MEASUREMODE, 1);
                                 DataUnion one = new DataUnion();
-                                one = new DataUnion();
                                 one.USHORT16_0 = data[0];
                                 commResponse.data.Add(one);
                                 commResponse.errorText = "读取成功";

@@ -758,7 +758,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
                         case ENUM_COMMAND_FLEX4005.GET_SYSTEM_MEASUREMOD:
                             result = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, Flex4005DataModel.MBR_D_MEASUREMODE, 1);
                             DataUnion measValue = new DataUnion();
-                            measValue = new DataUnion();
                             measValue.USHORT16_0 = result[0];
                             commResponse.data.Add(measValue);
 

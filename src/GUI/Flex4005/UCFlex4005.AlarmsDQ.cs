@@ -567,7 +567,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             CommRequest cr = new CommRequest();
             cr.command = (int)ENUM_COMMAND_FLEX4005.SetStatusDQ; //开关量输出状态设定   401
             DataUnion du = new DataUnion();
-            du = new DataUnion();
             du.UBYTE8_0 = checkedValue ? (byte)0xff : (byte)0;
             cr.channel = dqChnl;
             cr.data.Add(du);

@@ -574,7 +574,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4005
             request.command = (int)ENUM_COMMAND_FLEX4005.SET_SYSTEM_MEASUREMOD;//设置温度测量模式
             DataUnion d;
             d = new DataUnion();
-            d = new DataUnion();
             d.USHORT16_0 = measureMode;
             request.data.Add(d);
             commService.AddUserRequest(request);

@@ -1397,7 +1397,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
 
             DataUnion dataUnion;
             dataUnion = new DataUnion();
-            dataUnion = new DataUnion();
             dataUnion.USHORT16_0 = setValue;
             request.data.Add(dataUnion);
 
@@ -1614,7 +1613,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
 
             DataUnion dataUnion;
             dataUnion = new DataUnion();
-            dataUnion = new DataUnion();
             dataUnion.USHORT16_0 = (ushort)(int)comboBoxCalibRange.SelectedValue;
             request.data.Add(dataUnion);
 
@@ -1647,7 +1645,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
             request.startReference = startReference;
             DataUnion dataUnion;
             dataUnion = new DataUnion();
-            dataUnion = new DataUnion();
             dataUnion.INT32 = value;
             request.data.Add(dataUnion);
             commService.AddUserRequest(request);
@@ -1678,7 +1675,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4011
             ushort startReference = (ushort)(Flex4011DataModel.MBR_D_CHANNELCALIB_G64_LO - currentGain * 4 + 2);
             request.startReference = startReference;
             DataUnion dataUnion;
-            dataUnion = new DataUnion();
             dataUnion = new DataUnion();
             dataUnion.INT32 = value;
             request.data.Add(dataUnion);

@@ -637,7 +637,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4015
                                         1
                                     );
                                 DataUnion dataUnion = new DataUnion();
-                                dataUnion = new DataUnion();
                                 dataUnion.USHORT16_0 = result[0];
                                 commromFER1100.data.Add(dataUnion);
                                 commromFER1100.errorText = "读取成功";

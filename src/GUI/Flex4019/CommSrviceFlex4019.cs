@@ -357,7 +357,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             ushortArray = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress,
                                 Flex4019DataModel.MBR_D_MEASUREMODE, 1);
                             DataUnion DataUnion = new DataUnion();
-                            DataUnion = new DataUnion();
                             DataUnion.USHORT16_0 = ushortArray[0];
                             commResponse.data.Add(DataUnion);
                             commResponse.errorText = "读取成功";
@@ -433,7 +432,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
                             ushortArray = master.ReadInputRegisters((byte)deviceCommParams.modbusAddress,
                                 Flex4019DataModel.MBR_MEASUREVALUE_CJCTEMPERATURE, 1);
                             DataUnion cjctemperatureDataUnion = new DataUnion();
-                            cjctemperatureDataUnion = new DataUnion();
                             cjctemperatureDataUnion.SHORT16_0 = (short)ushortArray[0];
                             commResponse.data.Add(cjctemperatureDataUnion);
                             commResponse.errorText = "读取成功";

@@ -1399,7 +1399,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
 
             DataUnion dataUnion;
             dataUnion = new DataUnion();
-            dataUnion = new DataUnion();
             dataUnion.USHORT16_0 = setValue;
             request.data.Add(dataUnion);
 
@@ -1616,7 +1615,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
 
             DataUnion dataUnion;
             dataUnion = new DataUnion();
-            dataUnion = new DataUnion();
             dataUnion.USHORT16_0 = (ushort)(int)comboBoxCalibRange.SelectedValue;
             request.data.Add(dataUnion);
 
@@ -1649,7 +1647,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
             request.startReference = startReference;
             DataUnion dataUnion;
             dataUnion = new DataUnion();
-            dataUnion = new DataUnion();
             dataUnion.INT32 = value;
             request.data.Add(dataUnion);
             commService.AddUserRequest(request);
@@ -1680,7 +1677,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4019
             ushort startReference = (ushort)(Flex4019DataModel.MBR_D_CHANNELCALIB_G64_LO - currentGain * 4 + 2);
             request.startReference = startReference;
             DataUnion dataUnion;
-            dataUnion = new DataUnion();
             dataUnion = new DataUnion();
             dataUnion.INT32 = value;
             request.data.Add(dataUnion);

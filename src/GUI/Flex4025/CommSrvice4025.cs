@@ -269,7 +269,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
                         case ENUM_COMMAND_Flex4025.GET_SYSTEM_MEASUREMOD:
                             dataBuff = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, Flex4025DataModel.MBR_D_MEASUREMODE, 1);
                             DataUnion du6 = new DataUnion();
-                            du6 = new DataUnion();
                             du6.USHORT16_0 = dataBuff[0];
                             commRep.data.Add(du6);
                             commRep.errorText = "读取成功";

@@ -334,7 +334,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4025
             CommRequest commRequest = new CommRequest();
             commRequest.command = (int)ENUM_COMMAND_Flex4025.SET_SYSTEM_MEASUREMOD;
             DataUnion data = new DataUnion();
-            data = new DataUnion();
             data.USHORT16_0 = measureMode;
             commRequest.data.Add(data);
 

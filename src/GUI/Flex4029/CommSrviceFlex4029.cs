@@ -322,7 +322,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
                         case ENUM_COMMAND_Flex4029.GET_SYSTEM_MEASUREMOD:
                             registers = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, Flex4029DataModel.MBR_D_MEASUREMODE, 1);
                             DataUnion d12 = new DataUnion();
-                            d12 = new DataUnion();
                             d12.USHORT16_0 = registers[0];
                             processingResponse.data.Add(d12);
 
@@ -393,7 +392,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
                         case ENUM_COMMAND_Flex4029.GET_USARTADDRESSSWITCH:
                             registers = master.ReadHoldingRegisters((byte)deviceCommParams.modbusAddress, Flex4029DataModel.MBR_USART_SWITCHADDRESS, 1);
                             d12 = new DataUnion();
-                            d12 = new DataUnion();
                             d12.SHORT16_0 = (short)registers[0];
                             processingResponse.data.Add(d12);
                             processingResponse.errorText = "读取成功";
@@ -403,7 +401,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
 
                         case ENUM_COMMAND_Flex4029.GET_MEASVALUE_CJCTEMPERATURE:
                             registers = master.ReadInputRegisters((byte)deviceCommParams.modbusAddress, Flex4029DataModel.MBR_MEASUREVALUE_CJCTEMPERATURE, 1);
-                            d12 = new DataUnion();
                             d12 = new DataUnion();
                             d12.SHORT16_0 = (short)registers[0];
                             processingResponse.data.Add(d12);

@@ -368,7 +368,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             request.command = (int)ENUM_COMMAND_Flex4029.SET_SYSTEM_MEASUREMOD;
 
             DataUnion tempData = new DataUnion();
-            tempData = new DataUnion();
             tempData.USHORT16_0 = measureMode;
             request.data.Add(tempData);
             commService.AddUserRequest(request);
@@ -565,7 +564,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             request.command = (int)ENUM_COMMAND_Flex4029.SET_CALIBRANGE;
 
             DataUnion tempData = new DataUnion();
-            tempData = new DataUnion();
             tempData.USHORT16_0 = (ushort)(int)comboBoxCalibRange.SelectedValue;
             request.data.Add(tempData);
             commService.AddUserRequest(request);
@@ -599,7 +597,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             request.startReference = startValue;
 
             DataUnion tempData = new DataUnion();
-            tempData = new DataUnion();
             tempData.INT32 = value;
             request.data.Add(tempData);
 
@@ -635,7 +632,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex4029
             request.startReference = startValue;
 
             DataUnion tempData = new DataUnion();
-            tempData = new DataUnion();
             tempData.INT32 = value;
             request.data.Add(tempData);
 
