@@ -114,8 +114,6 @@ namespace Com.DrasaRen.FlexOneSet.GUI
                                         serialPort.DataBits = commDatabitsParam;
                                         serialPort.Parity = commParityParam;
                                         serialPort.StopBits = commStopbitsParam;
-                                        //打开串口
-                                        serialPort.Open();
                                         //生成serialMaster，写死协议
                                         IModbusSerialMaster serialMaster = ModbusSerialMaster.CreateRtu(serialPort);
                                         ((Modbus.IO.ModbusTransport)serialMaster.Transport).ReadTimeout = commTimeout;
@@ -123,6 +121,8 @@ namespace Com.DrasaRen.FlexOneSet.GUI
                                         ((Modbus.IO.ModbusTransport)serialMaster.Transport).WaitToRetryMilliseconds = 0;
                                         try
                                         {
+                                            //打开串口
+                                            serialPort.Open();
                                             //搜索器件，从对应地址读取数据验证通信是否畅通
                                             ushort[] responseHoldingRegisters =
                                                 serialMaster.ReadHoldingRegisters((byte)modbusAddrParam,

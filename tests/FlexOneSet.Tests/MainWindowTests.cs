@@ -20,6 +20,7 @@ namespace FlexOneSet.Tests
             private readonly Timer answerer = new Timer();
             public string About;
             public DialogResult Confirm = DialogResult.OK;
+            public string AbsentPort;
 
             public MainWindow()
             {
@@ -55,9 +56,13 @@ namespace FlexOneSet.Tests
                     else if (open is FormDeviceSearchParams && open.Visible)
                     {
                         CheckedListBox ports = (CheckedListBox)open.Controls["checkedListBoxCommPort"];
+                        if (AbsentPort != null)
+                        {
+                            ports.Items.Insert(0, new Com.DrasaRen.FlexOneSet.Common.DataItem { name = AbsentPort });
+                        }
                         for (int i = 0; i < ports.Items.Count; i++)
                         {
-                            ports.SetItemChecked(i, ports.GetItemText(ports.Items[i]) == Bus.Port);
+                            ports.SetItemChecked(i, ports.GetItemText(ports.Items[i]) == Bus.Port || ports.GetItemText(ports.Items[i]) == AbsentPort);
                         }
                         open.Controls["textBoxModbusAddressFrom"].Text = "1";
                         open.Controls["textBoxModbusAddressTo"].Text = "8";
@@ -107,11 +112,15 @@ namespace FlexOneSet.Tests
             }
         }
 
-        [Fact]
-        public void SearchFindsEveryModuleWithItsName()
+        // Also with a port searched first that was unplugged after the dialog listed it.
+        [Theory]
+        [InlineData(null)]
+        [InlineData("/dev/ttyUSB8")]
+        public void SearchFindsEveryModuleWithItsName(string absentPort)
         {
             using (var main = new MainWindow())
             {
+                main.AbsentPort = absentPort;
                 TreeNode[] found = main.Search();
 
                 string[] expected = { "Flex4005", "Flex4011", "Flex4015", "Flex4019", "Flex4025", "Flex4029", "Flex3015" };
