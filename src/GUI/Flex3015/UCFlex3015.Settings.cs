@@ -636,7 +636,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             {
                 if (arrayComboBoxSensorType[i].SelectedValue == null || (Int32)arrayComboBoxSensorType[i].SelectedValue != Flex3015DataModel.SENSORTYPE_NTC_10K_3600)
                 {
-                    MessageBox.Show(String.Format("通道{0}的传感器类型不正确，请设置为：PT100_3851", i));
+                    MessageBox.Show(String.Format("通道{0}的传感器类型不正确，请设置为：NTC_10K_3600", i));
                     return false;
                 }
             }
@@ -776,7 +776,7 @@ namespace Com.DrasaRen.FlexOneSet.GUI.Flex3015
             {
                 if (arrayComboBoxSensorType[i].SelectedValue == null || (Int32)arrayComboBoxSensorType[i].SelectedValue != Flex3015DataModel.SENSORTYPE_NTC_10K_3600)
                 {
-                    MessageBox.Show(String.Format("通道{0}的传感器类型不正确，请设置为：PT1000_3851", i));
+                    MessageBox.Show(String.Format("通道{0}的传感器类型不正确，请设置为：NTC_10K_3600", i));
                     return false;
                 }
             }
